@@ -136,7 +136,7 @@ namespace ZalriLix.Devices.Common.CapSensor
             List<int> list = new List<int>();
             for (num = 0; num < base.Count; num++)
             {
-                if (this[num].Mode == CapModeEnum.Slider)
+                if (this[num].Mode == CapModeEnum.Wheel)
                 {
                     num2++;
                     list.Add(num);

@@ -303,24 +303,22 @@ namespace ZalriLix.Devices.SX863x.General
                     s += generalDataLogEnable.OffsetCompCnt ? sx863x.Status.CompCounter.ToString() + "\t" : "";
                     s += generalDataLogEnable.Monitor ? (sx863x.Status.Monitor ? "ON\t" : "OFF\t") : "";
 
-                    int index = 0;
                     // This blank column matches the separator before the register labels in the
                     // header's first row.
                     s += "\t";
-                    s += registerDataLogEnable.IrqSrc ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    // Each paired read forms one 16-bit value, high byte first. C# evaluates
-                    // operands left to right, so the first index++ is the high byte: registers
-                    // 0x12 then 0x34 give 0x1234. The index moves on only for fields whose flag is
-                    // set.
-                    s += registerDataLogEnable.CapStat ? ((sx863x.Registers[index++].Value << 8) + sx863x.Registers[index++].Value).ToString("X04") + "\t" : "";
-                    s += registerDataLogEnable.SldPos ? ((sx863x.Registers[index++].Value << 8) + sx863x.Registers[index++].Value).ToString("X04") + "\t" : "";
-                    s += registerDataLogEnable.SldPress ? ((sx863x.Registers[index++].Value << 8) + sx863x.Registers[index++].Value).ToString("X04") + "\t" : "";
-                    s += registerDataLogEnable.GpiStat ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    s += registerDataLogEnable.SpmStat ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    s += registerDataLogEnable.CompOpMode ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    s += registerDataLogEnable.GpoCtrl ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    s += registerDataLogEnable.GppPinId ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
-                    s += registerDataLogEnable.GppPulseWidth ? sx863x.Registers[index++].Value.ToString("X02") + "\t" : "";
+                    // Each column reads the registers at its own addresses, whichever other columns
+                    // are on. A paired read forms one 16-bit value, high byte first: registers 0x12
+                    // then 0x34 give 0x1234.
+                    s += registerDataLogEnable.IrqSrc ? sx863x.Registers[0x00].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.CapStat ? ((sx863x.Registers[0x01].Value << 8) + sx863x.Registers[0x02].Value).ToString("X04") + "\t" : "";
+                    s += registerDataLogEnable.SldPos ? ((sx863x.Registers[0x03].Value << 8) + sx863x.Registers[0x04].Value).ToString("X04") + "\t" : "";
+                    s += registerDataLogEnable.SldPress ? ((sx863x.Registers[0x05].Value << 8) + sx863x.Registers[0x06].Value).ToString("X04") + "\t" : "";
+                    s += registerDataLogEnable.GpiStat ? sx863x.Registers[0x07].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.SpmStat ? sx863x.Registers[0x08].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.CompOpMode ? sx863x.Registers[0x09].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.GpoCtrl ? sx863x.Registers[0x0A].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.GppPinId ? sx863x.Registers[0x0B].Value.ToString("X02") + "\t" : "";
+                    s += registerDataLogEnable.GppPulseWidth ? sx863x.Registers[0x0C].Value.ToString("X02") + "\t" : "";
 
 
                     streamWriter.WriteLine(s);
@@ -659,8 +657,8 @@ namespace ZalriLix.Devices.SX863x.General
         }
 
         /// <summary>
-        /// Register columns, all off by default. Update reads the device registers in the order the
-        /// properties are tested there.
+        /// Register columns, all off by default. Update reads each column's registers at their own
+        /// addresses.
         /// </summary>
         public class RegisterData
         {
