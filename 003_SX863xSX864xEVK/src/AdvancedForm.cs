@@ -48,7 +48,7 @@ namespace SX863xSX864xEVK
         /// <summary>
         /// Both families' data display and log controls sit at the same place in their tabs, so
         /// only this toggle decides which one is seen. It also selects which device the sample
-        /// handlers and the Update button use.
+        /// handlers, the Update button and the register table use.
         /// </summary>
         public bool IsSX863x
         {
@@ -73,6 +73,7 @@ namespace SX863xSX864xEVK
                     this.sx864xDataLogControl.Visible = true;
                     this.sx864xSensorsDataDisplay.Visible = true;
                 }
+                this.RegisterTable.Registers = isSX863x ? sx863x.Registers : sx864x.Registers;
             }
         }
 
@@ -94,8 +95,9 @@ namespace SX863xSX864xEVK
 					sx863xSensorsDataDisplay.SX863x = value;
 
 					// value must not be null, since its Registers are read right away. The table
-					// shows whichever device was assigned last, regardless of IsSX863x.
-					this.RegisterTable.Registers = sx863x.Registers;
+					// shows the device of the family in use.
+					if (isSX863x)
+						this.RegisterTable.Registers = sx863x.Registers;
 
 					sx863x.SensorsRawValuesChanged += new EventHandler(device_SensorsRawValuesChanged);
 					sx863x.SensorsAvgValuesChanged += new EventHandler(device_SensorsAvgValuesChanged);
@@ -116,7 +118,8 @@ namespace SX863xSX864xEVK
                     sx864xSensorsDataDisplay.SX864x = value;
 
                     // value must not be null, since its Registers are read right away.
-                    this.RegisterTable.Registers = sx864x.Registers;
+                    if (!isSX863x)
+                        this.RegisterTable.Registers = sx864x.Registers;
 
                     sx864x.SensorsRawValuesChanged += new EventHandler(device_SensorsRawValuesChanged);
                     sx864x.SensorsAvgValuesChanged += new EventHandler(device_SensorsAvgValuesChanged);

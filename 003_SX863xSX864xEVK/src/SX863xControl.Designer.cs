@@ -128,7 +128,7 @@ namespace SX863xSX864xEVK
             // SX863xControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.Controls.Add(this.deviceStatusDisplay1);
             this.Controls.Add(this.sx863xDataViewControl);

@@ -585,7 +585,6 @@ namespace SX863xSX864xEVK
             this.btnWriteAllDataBus.TabIndex = 4;
             this.btnWriteAllDataBus.Text = "Write";
             this.btnWriteAllDataBus.UseVisualStyleBackColor = true;
-            this.btnWriteAllDataBus.Visible = false;
             this.btnWriteAllDataBus.Click += new System.EventHandler(this.btnWriteAllDataBus_Click);
             // 
             // btnReadAllDataBus

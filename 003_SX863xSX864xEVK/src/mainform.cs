@@ -11,7 +11,6 @@ using ZalriLix.General;
 using ZalriLix.General.Events;
 using ZalriLix.General.Interfaces;
 using ZalriLix.Ftdi;
-using ZalriLix.Devices.Common.Interfaces;
 using SX863x = ZalriLix.Devices.SX863x.SX863x;
 using SX864x = ZalriLix.Devices.SX864x.SX864x;
 using ZalriLix.Controls;
@@ -340,7 +339,7 @@ namespace SX863xSX864xEVK
                     sx863x.UpdateMonitorScanPeriod();
                     sx863x.UpdateNvmCrc();
                     // Syncs the product ID box without writing the ID back to the chip.
-                    SetCboxIndexFromDeviceId(sx863x.Status.ProductId);
+                    SetCboxIndexFromDeviceId((int)sx863x.Status.ProductId);
 
                     // Initialization
                     sx863xControl.Enabled = true;
@@ -363,7 +362,7 @@ namespace SX863xSX864xEVK
                     sx864x.ReadSpm();
                     sx864x.UpdateMonitorScanPeriod();
                     sx864x.UpdateNvmCrc();
-                    SetCboxIndexFromDeviceId(sx864x.Status.ProductId);
+                    SetCboxIndexFromDeviceId((int)sx864x.Status.ProductId);
 
                     // Initialization
                     sx864xControl.Enabled = true;
@@ -388,6 +387,8 @@ namespace SX863xSX864xEVK
                 tsBtnSaveFile.Enabled = true;
                 tsActionToolbar.Enabled = true;
                 tsTestToolbar.Enabled = true;
+                tsHelpToolbar.Enabled = true;
+                showHelpToolStripMenuItem.Enabled = true;
                 loadToolStripMenuItem.Enabled = true;
                 saveToolStripMenuItem.Enabled = true;
                 saveAsToolStripMenuItem.Enabled = true;
@@ -874,7 +875,7 @@ namespace SX863xSX864xEVK
                     break;
                 case "ProductId":
                     // Updates the box without writing the ID back to the chip.
-                    this.SetCboxIndexFromDeviceId(sx863x.Status.ProductId);
+                    this.SetCboxIndexFromDeviceId((int)sx863x.Status.ProductId);
                     break;
                 case "OperatingMode":
                     // Keeps exactly one of Active, Doze and Sleep checked in both the menu and the
@@ -1000,7 +1001,7 @@ namespace SX863xSX864xEVK
                     break;
                 case "ProductId":
                     // Updates the box without writing the ID back to the chip.
-                    this.SetCboxIndexFromDeviceId(sx864x.Status.ProductId);
+                    this.SetCboxIndexFromDeviceId((int)sx864x.Status.ProductId);
                     break;
                 case "OperatingMode":
                     // Keeps exactly one of Active, Doze and Sleep checked in both the menu and the
@@ -1195,7 +1196,7 @@ namespace SX863xSX864xEVK
                     // bare file name. Example: "C:\Data\kit.spm" gives spmFilePath "C:\Data" and
                     // spmFileName "kit.spm", and "C:\kit.spm" gives "C:". The "\\" joined in the
                     // FileStream path restores the full path.
-                    string[] result = ofSpmFileOpenDlg.FileName.Split(new char[] { '\\' });
+                    string[] result = ofSpmFileOpenDlg.FileName.Split(new char[] { Path.DirectorySeparatorChar });
                     spmFileName = result[result.Length - 1];
                     spmFilePath = "";
                     int i;
@@ -1292,7 +1293,7 @@ namespace SX863xSX864xEVK
                 sfSpmFileSaveDlg.FileName = spmFileName;
                 if (sfSpmFileSaveDlg.ShowDialog() == DialogResult.OK)
                 {
-                    string[] result = sfSpmFileSaveDlg.FileName.Split(new char[] { '\\' });
+                    string[] result = sfSpmFileSaveDlg.FileName.Split(new char[] { Path.DirectorySeparatorChar });
                     spmFileName = result[result.Length - 1];
                     spmFilePath = "";
                     int i;
