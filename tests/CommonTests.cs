@@ -1,11 +1,22 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
 using Xunit;
+using ZalriLix.Devices.Common;
 using ZalriLix.Devices.Common.CapSensor;
+using ZalriLix.Devices.Common.Controls;
 using ZalriLix.Devices.Common.Enumerations;
+using ZalriLix.Devices.Common.General;
+using ZalriLix.Devices.Common.NvmData.PropertyEditors.Button;
+using ZalriLix.General;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
+    /// <summary>
+    /// The common library's parts.
+    /// </summary>
     public class CommonTests
     {
         [Fact]
@@ -21,6 +32,94 @@ namespace Tests
             Wheel wheel = sensors.GetWheel();
             Assert.Equal(3, wheel.Count);
             Assert.Equal(new[] { 3, 4, 5 }, wheel.Ids);
+            Assert.Null(new CapSensors(new CapSensor[] { new CapSensor(CapModeEnum.Slider) }).GetWheel());
+        }
+
+        [Fact]
+        public void RegisterTableKeepsBoxesAndRegistersInStep()
+        {
+            RegisterCollection registers = new RegisterCollection();
+            registers.Add(new Register("GpoCtrl", 0x0A, 0x00, true, true));
+            registers.Add(new Register("GppPinId", 0x0B, 0x00, true, true));
+            RegisterTableControl table = new RegisterTableControl();
+            table.Registers = registers;
+            TextBox box = null;
+            foreach (Control control in Kit.Controls(table))
+                if (control is TextBox && (string)control.Tag == "0x0B")
+                    box = (TextBox)control;
+
+            box.Text = "5A";
+            Kit.Call(table, "tBox_Validated", box, System.EventArgs.Empty);
+            Assert.Equal(0x5A, registers[1].Value);
+            Assert.Equal("0x5A", box.Text);
+            registers[1].Value = 0x11;
+            Assert.Equal("0x11", box.Text);
+        }
+
+        [Fact]
+        public void DeviceStatusDisplayFollowsItsStatus()
+        {
+            DeviceStatus status = new DeviceStatus();
+            DeviceStatusDisplay display = new DeviceStatusDisplay();
+            display.Status = status;
+            status.ProductId = ProductIDEnum.SX8645;
+            status.SpmPtr = NvmStateEnum.NVM2;
+            status.NvmCrcState = false;
+            Assert.Equal("SX8645", Kit.Get<Label>(display, "lblProduct").Text);
+            Assert.Equal("QSM", Kit.Get<Label>(display, "lblSpmPtr").Text);
+            Assert.Equal(Color.Orange, Kit.Get<Led>(display, "ledNvmCrc").LedColor);
+            status.NvmValid = true;
+            Assert.Equal("NVM2", Kit.Get<Label>(display, "lblSpmPtr").Text);
+        }
+
+        [Fact]
+        public void EditorSliderAndBoxKeepDataInStep()
+        {
+            BtnHysteresisEditor editor = new BtnHysteresisEditor(10, null);
+            TrackBar slider = Kit.Get<TrackBar>(editor, "tBarData");
+            TextBox box = Kit.Get<TextBox>(editor, "tBoxTrackValue");
+            Assert.Equal("10", box.Text);
+            box.Text = "42";
+            Assert.Equal(42, editor.Data);
+            Assert.Equal(42, slider.Value);
+            slider.Value = 7;
+            Assert.Equal(7, editor.Data);
+            Assert.Equal("7", box.Text);
+        }
+
+        [Fact]
+        public void HexEditorDumpSavedAndLoadedGivesTheSameBytes()
+        {
+            NvmHexEditor saved = new NvmHexEditor();
+            for (int i = 0; i < saved.ByteProvider.Length; i++)
+                saved.ByteProvider.WriteByte(i, (byte)(i * 3));
+            saved.NvmFilePath = Kit.Folder;
+            saved.NvmFileName = "bank.dmp";
+            saved.SaveFile();
+            NvmHexEditor loaded = new NvmHexEditor();
+            loaded.NvmFilePath = Kit.Folder;
+            loaded.NvmFileName = "bank.dmp";
+            loaded.OpenFile();
+            Assert.True(loaded.IsFileOpened);
+            for (int i = 0; i < loaded.ByteProvider.Length; i++)
+                Assert.Equal((byte)(i * 3), loaded.ByteProvider.ReadByte(i));
+            File.WriteAllBytes(Path.Combine(Kit.Folder, "bank.dmp"), new byte[9216]);
+            Assert.Throws<System.Exception>(() => loaded.OpenFile());
+        }
+
+        [Fact]
+        public void HexEditorTakesATypedHexByte()
+        {
+            DataBusHexEditor editor = new DataBusHexEditor();
+            Assert.Equal(9216, editor.ByteProvider.Length);
+            DataGridView grid = Kit.Get<DataGridView>(editor, "grid");
+            Kit.Call(editor, "grid_CellValuePushed", grid, new DataGridViewCellValueEventArgs(3, 2) { Value = "c4" });
+            Kit.Call(editor, "grid_CellValuePushed", grid, new DataGridViewCellValueEventArgs(4, 2) { Value = "zz" });
+            Assert.Equal(0xC4, editor.ByteProvider.ReadByte(0x23));
+            Assert.Equal(0x00, editor.ByteProvider.ReadByte(0x24));
+            DataGridViewCellValueEventArgs shown = new DataGridViewCellValueEventArgs(3, 2);
+            Kit.Call(editor, "grid_CellValueNeeded", grid, shown);
+            Assert.Equal("C4", shown.Value);
         }
     }
 }
