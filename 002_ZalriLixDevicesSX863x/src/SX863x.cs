@@ -588,7 +588,8 @@ namespace ZalriLix.Devices.SX863x
 
         /// <summary>
         /// One poll: the registers and the sensors' values, then the value events. The next poll
-        /// follows a monitor scan period later (15 ms at least). A failed poll ends the monitor.
+        /// follows a monitor scan period later, and 100 ms at least, so that the windows showing
+        /// the values keep up with them. A failed poll ends the monitor.
         /// </summary>
         private void Poll(object run)
         {
@@ -608,7 +609,7 @@ namespace ZalriLix.Devices.SX863x
                 lock (sync)
                 {
                     if ((int)run == monitorRun)
-                        monitorTimer.Change(Math.Max(status.MonitorScanPeriod, 15), Timeout.Infinite);
+                        monitorTimer.Change(Math.Max(status.MonitorScanPeriod, 100), Timeout.Infinite);
                 }
             }
             catch (Exception)
