@@ -46,7 +46,7 @@ namespace SX863xSX864xEVK
             panel.Controls.Add(btnOk);
             AcceptButton = btnOk;
             CancelButton = btnOk;
-            ClientSize = new Size(300, 160);
+            ClientSize = new Size(300, 180);
             Controls.Add(panel);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -1645,7 +1645,15 @@ namespace SX863xSX864xEVK
             // The guide is looked for only in the application's startup folder.
             if (File.Exists(Application.StartupPath + @"\SX863xSX864xEvk_usersguide.pdf"))
             {
-                System.Diagnostics.Process.Start(Application.StartupPath + @"\SX863xSX864xEvk_usersguide.pdf");
+                try
+                {
+                    System.Diagnostics.Process.Start(Application.StartupPath + @"\SX863xSX864xEvk_usersguide.pdf");
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // Mono opens no document itself; the desktop's opener does.
+                    System.Diagnostics.Process.Start("xdg-open", Path.Combine(Application.StartupPath, "SX863xSX864xEvk_usersguide.pdf"));
+                }
             }
             else
             {
