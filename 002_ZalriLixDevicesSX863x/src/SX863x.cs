@@ -198,8 +198,7 @@ namespace ZalriLix.Devices.SX863x
             {
                 if (ftdiDevice != null)
                 {
-                    byte[] info = new byte[8];
-                    Ensure(ReadDataBusMode(ChipInfoAddress, ref info), "Unable to read the firmware version");
+                    byte[] info = ReadBlocks(DataBusMode, ChipInfoAddress, 8, "Unable to read the firmware version");
                     firmwareVersion = new FirmwareVersion(info[1] + "." + info[2], info[3].ToString("00") + "/" + info[4].ToString("00") + "/" + (2000 + info[5]));
                 }
                 return firmwareVersion;
@@ -310,6 +309,25 @@ namespace ZalriLix.Devices.SX863x
             }
         }
 
+        /// <summary>
+        /// Reads length bytes of the memory that mode selects, from address on, in the 8-byte
+        /// blocks the chip moves.
+        /// </summary>
+        private byte[] ReadBlocks(byte mode, int address, int length, string message)
+        {
+            byte[] data = new byte[length];
+            byte[] block = new byte[8];
+            lock (sync)
+            {
+                for (int offset = 0; offset < length; offset += block.Length)
+                {
+                    Ensure(AccessMemory(mode, address + offset, block, false), message);
+                    block.CopyTo(data, offset);
+                }
+            }
+            return data;
+        }
+
         public bool Write(byte address, byte data)
         {
             return I2cWrite(address, data);
@@ -382,11 +400,11 @@ namespace ZalriLix.Devices.SX863x
         /// </summary>
         public void ReadRegisters()
         {
-            byte[] info = new byte[8];
+            byte[] info;
             lock (sync)
             {
                 ReadRegisterFile();
-                Ensure(ReadDataBusMode(ChipInfoAddress, ref info), "Unable to read the product ID");
+                info = ReadBlocks(DataBusMode, ChipInfoAddress, 8, "Unable to read the product ID");
             }
             status.ProductId = (ProductIDEnum)info[0];
         }
@@ -435,17 +453,7 @@ namespace ZalriLix.Devices.SX863x
         /// </summary>
         public void ReadSpm()
         {
-            byte[] image = new byte[NvmData.Size];
-            byte[] block = new byte[8];
-            lock (sync)
-            {
-                for (int address = 0; address < image.Length; address += block.Length)
-                {
-                    Ensure(ReadSpmMode((byte)address, ref block), "Unable to read the SPM");
-                    block.CopyTo(image, address);
-                }
-            }
-            nvmData.Load(image);
+            nvmData.Load(ReadBlocks(SpmMode, 0x00, NvmData.Size, "Unable to read the SPM"));
             status.ScanPeriod = nvmData.ScanPeriod;
         }
 
@@ -483,9 +491,8 @@ namespace ZalriLix.Devices.SX863x
         /// </summary>
         public void UpdateMonitorScanPeriod()
         {
-            byte[] block = new byte[8];
-            Ensure(ReadSpmMode(0x00, ref block), "Unable to read the monitor scan period");
-            status.MonitorScanPeriod = block[NvmData.MonitorScanPeriodAddress] * 15u;
+            byte[] block = ReadBlocks(SpmMode, 0x00, 8, "Unable to read the monitor scan period");
+            status.MonitorScanPeriod = NvmData.ToMonitorScanPeriod(block[NvmData.MonitorScanPeriodAddress]);
             nvmData.MonitorScanPeriod = status.MonitorScanPeriod;
         }
 
@@ -494,11 +501,10 @@ namespace ZalriLix.Devices.SX863x
         /// </summary>
         public void SetMonitorScanPeriod(uint period)
         {
-            byte[] block = new byte[8];
             lock (sync)
             {
-                Ensure(ReadSpmMode(0x00, ref block), "Unable to read the monitor scan period");
-                block[NvmData.MonitorScanPeriodAddress] = (byte)Math.Min(period / 15, 255);
+                byte[] block = ReadBlocks(SpmMode, 0x00, 8, "Unable to read the monitor scan period");
+                block[NvmData.MonitorScanPeriodAddress] = NvmData.FromMonitorScanPeriod(period);
                 Ensure(WriteSpmMode(0x00, block), "Unable to write the monitor scan period");
             }
             UpdateMonitorScanPeriod();
@@ -547,10 +553,10 @@ namespace ZalriLix.Devices.SX863x
         /// </summary>
         public void SetProductId(byte id)
         {
-            byte[] info = new byte[8];
+            byte[] info;
             lock (sync)
             {
-                Ensure(ReadDataBusMode(ChipInfoAddress, ref info), "Unable to read the product ID");
+                info = ReadBlocks(DataBusMode, ChipInfoAddress, 8, "Unable to read the product ID");
                 info[0] = (byte)(id << 3 | info[0] & 0x01);
                 Ensure(WriteDataBusMode(ChipInfoAddress, info), "Unable to write the product ID");
             }
@@ -626,23 +632,25 @@ namespace ZalriLix.Devices.SX863x
 
         private void ReadSensors()
         {
-            byte[] values = new byte[0x80];
-            byte[] block = new byte[8];
-            for (int address = 0; address < values.Length; address += block.Length)
-            {
-                Ensure(ReadDataBusMode((ushort)address, ref block), "Unable to read the sensors' values");
-                block.CopyTo(values, address);
-            }
+            byte[] values = ReadBlocks(DataBusMode, 0x0000, 0x80, "Unable to read the sensors' values");
             for (int i = 0; i < sensorsRawValues.Length; i++)
             {
-                sensorsRawValues[i] = (ushort)(values[RawValuesAddress + 2 * i] << 8 | values[RawValuesAddress + 2 * i + 1]);
-                sensorsAvgValues[i] = (ushort)(values[AvgValuesAddress + 2 * i] << 8 | values[AvgValuesAddress + 2 * i + 1]);
-                sensorsDcvValues[i] = (short)(values[DcvValuesAddress + 2 * i] << 8 | values[DcvValuesAddress + 2 * i + 1]);
+                sensorsRawValues[i] = (ushort)Word(values, RawValuesAddress + 2 * i);
+                sensorsAvgValues[i] = (ushort)Word(values, AvgValuesAddress + 2 * i);
+                sensorsDcvValues[i] = (short)Word(values, DcvValuesAddress + 2 * i);
                 if (i < sensorsDiffValues.Length)
                 {
-                    sensorsDiffValues[i] = (short)(values[DiffValuesAddress + 2 * i] << 8 | values[DiffValuesAddress + 2 * i + 1]);
+                    sensorsDiffValues[i] = (short)Word(values, DiffValuesAddress + 2 * i);
                 }
             }
+        }
+
+        /// <summary>
+        /// The 16-bit value at address, high byte first.
+        /// </summary>
+        private static int Word(byte[] values, int address)
+        {
+            return values[address] << 8 | values[address + 1];
         }
         #endregion
 

@@ -160,50 +160,35 @@ namespace ZalriLix.Devices.Common.Controls
 
         private void openDump_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            if (ChooseFile(dialog))
-            {
-                try
-                {
-                    OpenFile();
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            UseChosenFile(new OpenFileDialog(), OpenFile);
         }
 
         private void saveDump_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            if (ChooseFile(dialog))
-            {
-                try
-                {
-                    SaveFile();
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            UseChosenFile(new SaveFileDialog(), SaveFile);
         }
 
         /// <summary>
-        /// Shows the dialog on the current dump file and takes the one chosen.
+        /// Shows the dialog on the current dump file, takes the one chosen and loads or saves it.
         /// </summary>
-        private bool ChooseFile(FileDialog dialog)
+        private void UseChosenFile(FileDialog dialog, MethodInvoker loadOrSave)
         {
             dialog.InitialDirectory = nvmFilePath;
             dialog.FileName = nvmFileName;
             if (dialog.ShowDialog() != DialogResult.OK)
             {
-                return false;
+                return;
             }
             nvmFilePath = Path.GetDirectoryName(dialog.FileName);
             nvmFileName = Path.GetFileName(dialog.FileName);
-            return true;
+            try
+            {
+                loadOrSave();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 

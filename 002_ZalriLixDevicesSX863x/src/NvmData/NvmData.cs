@@ -30,8 +30,24 @@ namespace ZalriLix.Devices.SX863x
         [Category("General"), Description("Scan period of the monitor mode, in ms: steps of 15 ms up to 3825 ms.")]
         public uint MonitorScanPeriod
         {
-            get { return spm[MonitorScanPeriodAddress] * 15u; }
-            set { Set(MonitorScanPeriodAddress, (byte)Math.Min(value / 15, 255), "MonitorScanPeriod"); }
+            get { return ToMonitorScanPeriod(spm[MonitorScanPeriodAddress]); }
+            set { Set(MonitorScanPeriodAddress, FromMonitorScanPeriod(value), "MonitorScanPeriod"); }
+        }
+
+        /// <summary>
+        /// The monitor scan period that an SPM byte holds, in ms: 15 ms a step.
+        /// </summary>
+        internal static uint ToMonitorScanPeriod(byte steps)
+        {
+            return steps * 15u;
+        }
+
+        /// <summary>
+        /// The SPM byte of a monitor scan period in ms, 3825 ms at most.
+        /// </summary>
+        internal static byte FromMonitorScanPeriod(uint period)
+        {
+            return (byte)Math.Min(period / 15, 255);
         }
 
         [Category("General"), Description("Time without touch after which the chip leaves the active mode, in s."), Editor(typeof(ParameterEditor), typeof(UITypeEditor))]

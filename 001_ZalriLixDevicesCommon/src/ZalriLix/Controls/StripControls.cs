@@ -13,19 +13,21 @@ namespace ZalriLix.Controls
         public const int MA_ACTIVATE = 1;
         public const int MA_ACTIVATEANDEAT = 2;
 
-        /// <summary>
-        /// Returns false when the message is a mouse move that must not highlight an item, that is
-        /// while highlighting is suppressed and the strip's form is not the active one. Otherwise
-        /// the strip's own handling runs; after it, a click that activates the form is passed on
-        /// to the item instead of being eaten when clickThrough is set.
-        /// </summary>
-        public static bool BeforeWndProc(Control strip, bool suppressHighlighting, Message m)
-        {
-            return !(m.Msg == WM_MOUSEMOVE && suppressHighlighting && !strip.ContainsFocus && Form.ActiveForm != strip.FindForm());
-        }
+        public delegate void WndProcHandler(ref Message m);
 
-        public static void AfterWndProc(bool clickThrough, ref Message m)
+        /// <summary>
+        /// A mouse move that must not highlight an item, that is while highlighting is suppressed
+        /// and the strip's form is not the active one, is dropped. Otherwise the strip's own
+        /// handling runs; after it, a click that activates the form is passed on to the item
+        /// instead of being eaten when clickThrough is set.
+        /// </summary>
+        public static void WndProc(Control strip, bool clickThrough, bool suppressHighlighting, ref Message m, WndProcHandler baseWndProc)
         {
+            if (m.Msg == WM_MOUSEMOVE && suppressHighlighting && !strip.ContainsFocus && Form.ActiveForm != strip.FindForm())
+            {
+                return;
+            }
+            baseWndProc(ref m);
             if (m.Msg == WM_MOUSEACTIVATE && clickThrough && m.Result == (IntPtr)MA_ACTIVATEANDEAT)
             {
                 m.Result = (IntPtr)MA_ACTIVATE;
@@ -57,11 +59,7 @@ namespace ZalriLix.Controls
 
         protected override void WndProc(ref Message m)
         {
-            if (StripMessages.BeforeWndProc(this, suppressHighlighting, m))
-            {
-                base.WndProc(ref m);
-                StripMessages.AfterWndProc(clickThrough, ref m);
-            }
+            StripMessages.WndProc(this, clickThrough, suppressHighlighting, ref m, base.WndProc);
         }
     }
 
@@ -87,11 +85,7 @@ namespace ZalriLix.Controls
 
         protected override void WndProc(ref Message m)
         {
-            if (StripMessages.BeforeWndProc(this, suppressHighlighting, m))
-            {
-                base.WndProc(ref m);
-                StripMessages.AfterWndProc(clickThrough, ref m);
-            }
+            StripMessages.WndProc(this, clickThrough, suppressHighlighting, ref m, base.WndProc);
         }
     }
 
