@@ -9,6 +9,7 @@ using Xunit;
 using ZalriLix.Devices.SX863x;
 using ZalriLix.Devices.SX863x.Controls;
 using ZalriLix.General.Interfaces;
+using ZedGraph;
 
 namespace Tests
 {
@@ -58,6 +59,19 @@ namespace Tests
             UITypeEditor editor = (UITypeEditor)property.GetEditor(typeof(UITypeEditor));
             property.SetValue(sx863x.NvmData, editor.EditValue(dropDown, dropDown, sx863x.NvmData.BtnHysteresis));
             Assert.Equal(55, sx863x.NvmData.BtnHysteresis);
+        }
+
+        [Fact]
+        public void GraphDisplayShowsItsValuesAsBarsAndLabels()
+        {
+            GraphDisplay display = new GraphDisplay();
+            for (int i = 0; i < 13; i++)
+                display.UpdateRawDataBarGraph(i, 100 * i - 200);
+            GraphPane pane = Kit.Get<ZedGraphControl>(display, "graph").GraphPane;
+            Assert.Equal(-200, pane.CurveList[0].Points[0].Y);
+            Assert.Equal(1000, pane.CurveList[12].Points[0].Y);
+            Assert.Equal("-200", ((TextObj)pane.GraphObjList[0]).Text);
+            Assert.Equal("1000", ((TextObj)pane.GraphObjList[12]).Text);
         }
 
         [Fact]

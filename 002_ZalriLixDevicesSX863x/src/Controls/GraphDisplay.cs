@@ -175,6 +175,11 @@ namespace ZalriLix.Devices.SX863x.Controls
                     // Each channel gets its own one-point bar at (0, 0), updated later in place.
                     SensorsData[i] = (BarItem)graphPane.AddBar("Cap " + i, new double[]{ 0 }, new double[]{ 0 }, SensorsColors[i]);
                 }
+
+                // One label per bar, in bar order, as UpdateRawDataBarGraph expects, placed on the
+                // text axis that it sets.
+                graphPane.XAxis.Type = AxisType.Text;
+                CreateRawDataBarGraphLabels(graphPane, false, "");
             }
 
             // The scales must be recalculated after curves are added, or nothing lays out.
@@ -289,7 +294,7 @@ namespace ZalriLix.Devices.SX863x.Controls
           }
         }
 
-        private void
+        public void
         UpdateRawDataBarGraph( int id, double value)
         {
             try
