@@ -85,6 +85,10 @@ namespace Tests
             slider.Value = 7;
             Assert.Equal(7, editor.Data);
             Assert.Equal("7", box.Text);
+            box.Text = "150";
+            Assert.Equal(Color.Red, box.BackColor);
+            Assert.Equal(150, editor.Data);
+            Assert.Equal("150", Kit.Get<TextBox>(new BtnHysteresisEditor(150, null), "tBoxTrackValue").Text);
         }
 
         [Fact]

@@ -109,11 +109,16 @@ namespace Tests
             using (Mainform form = ProgramTests.Start("SX863xEVK"))
             {
                 TestForm test = Open<TestForm>(form, Keys.T, "frmTest");
-                Kit.Get<NumericUpDown>(test, "nudNvmId").Value = 1;
+                byte data = 0;
+                foreach (Control box in Kit.Controls(Kit.Get<NumericUpDown>(test, "nudNvmId")))
+                    if (box is TextBox)
+                        box.Text = "1";
                 Type(test, "tBoxNvmAddress", "0x05");
                 Type(test, "tBoxNvmData", "0x3C");
                 Kit.Click(test, "btnNvmWrite_Click");
                 Assert.Equal("-", Text(test, "tsLblStatus"));
+                Assert.True(Device(form).ReadNvmMode(1, 0x05, ref data));
+                Assert.Equal(0x3C, data);
                 Kit.Click(test, "btnReadAllNvm_Click");
                 Assert.Equal(0x3C, Kit.Get<NvmHexEditor>(test, "nvmHexEditor1").ByteProvider.ReadByte(5));
                 Type(test, "tBoxNvmData", "0x00");

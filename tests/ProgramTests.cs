@@ -63,7 +63,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PanelShowsParametersAndStatusAndCtrlAltNLocksIt()
+        public void PanelShowsParametersAndStatusAndCtrlAltNTogglesIt()
         {
             using (Mainform form = Start("SX863xEVK"))
             {
@@ -72,9 +72,27 @@ namespace Tests
                 Assert.Same(Kit.Get<SX863x>(form, "sx863x").NvmData, grid.SelectedObject);
                 DeviceStatusDisplay status = Kit.Get<DeviceStatusDisplay>(panel, "deviceStatusDisplay1");
                 Assert.Equal("SX8633", Kit.Get<Label>(status, "lblProduct").Text);
-                Assert.True(status.Bottom <= panel.Height);
+                Assert.Equal(8, Kit.Get<FlowLayoutPanel>(status, "flowLayoutPanel1").Controls.Count);
+                foreach (Control group in Kit.Get<FlowLayoutPanel>(status, "flowLayoutPanel1").Controls)
+                    Assert.True(panel.ClientRectangle.Contains(panel.RectangleToClient(group.RectangleToScreen(group.ClientRectangle))), group.Name);
                 Kit.Call(form, "Mainform_KeyDown", form, new KeyEventArgs(Keys.N | Keys.Control | Keys.Alt));
                 Assert.False(panel.Enabled);
+                Kit.Call(form, "Mainform_KeyDown", form, new KeyEventArgs(Keys.N | Keys.Control | Keys.Alt));
+                Assert.True(panel.Enabled && grid.Enabled);
+            }
+        }
+
+        [Fact]
+        public void NormalModeShowsTheToolBars()
+        {
+            Kit.PlugIn("SX863xEVK");
+            using (Mainform form = new Mainform(false))
+            {
+                form.Show();
+                Application.DoEvents();
+                Control top = Kit.Get<ToolStripContainer>(form, "toolStripContainer1").TopToolStripPanel;
+                foreach (string bar in new[] { "tsMainToolbar", "tsActionToolbar", "tsI2CToolbar", "tsHelpToolbar" })
+                    Assert.True(top.ClientRectangle.Contains(Kit.Get<Control>(form, bar).Bounds), bar);
             }
         }
 
@@ -89,6 +107,8 @@ namespace Tests
                 Kit.AnswerFileDialog(Kit.Get<string>(form, "spmFileName"), path);
                 Kit.Click(form, "saveAsToolStripMenuItem_Click");
                 Assert.Equal(12, File.ReadAllBytes(path)[0x11]);
+                sx863x.UpdateNvmCrc();
+                Assert.Equal(sx863x.Status.NvmCrc, File.ReadAllBytes(path)[0x7F]);
 
                 sx863x.NvmData.BtnCompNegCntMax = 0;
                 Kit.AnswerFileDialog(Path.GetFileName(path), path);
@@ -266,12 +286,16 @@ namespace Tests
             using (Mainform form = Start("SX863xEVK"))
             {
                 ((ToolStripComboBox)Item(form, "tsCboxI2CAddress")).SelectedIndex = 0x2F;
+                Kit.Call(form, "Mainform_KeyDown", form, new KeyEventArgs(Keys.A | Keys.Control | Keys.Alt));
+                Kit.Get<AdvancedForm>(form, "frmAdvanced").LogSX863x.MaxSamples = 77;
                 Kit.Click(form, "exitToolStripMenuItem_Click");
             }
             using (Mainform form = Start("SX863xEVK", true))
             {
                 Assert.Equal(0x30, Kit.Get<SX863x>(form, "sx863x").I2CAddress);
                 Assert.Equal(0x2F, ((ToolStripComboBox)Item(form, "tsCboxI2CAddress")).SelectedIndex);
+                Kit.Call(form, "Mainform_KeyDown", form, new KeyEventArgs(Keys.A | Keys.Control | Keys.Alt));
+                Assert.Equal(77, Kit.Get<AdvancedForm>(form, "frmAdvanced").LogSX863x.MaxSamples);
             }
         }
 

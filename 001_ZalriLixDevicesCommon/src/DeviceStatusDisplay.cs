@@ -318,7 +318,7 @@ namespace ZalriLix.Devices.Common
             lblNvmCrc.Text = "0x00";
             lblNvmCrc.TextAlign = ContentAlignment.MiddleCenter;
             ttDeviceStatus.SetToolTip(lblNvmCrc, "SPM CRC");
-            tlpProduct.AutoSize = true;
+            tlpProduct.AutoSize = false;
             tlpProduct.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             tlpProduct.CellBorderStyle = TableLayoutPanelCellBorderStyle.InsetDouble;
             tlpProduct.ColumnCount = 2;

@@ -138,6 +138,14 @@ namespace SX863xSX864xEVK
         {
             get { return sx864xDataLogControl.Log; }
         }
+
+        /// <summary>
+        /// The log of the family in use, whose settings the main window keeps.
+        /// </summary>
+        public ZalriLix.Devices.SX863x.General.DataLog Log
+        {
+            get { return isSX863x ? LogSX863x : LogSX864x; }
+        }
 		#endregion
 
 		#region Advanced

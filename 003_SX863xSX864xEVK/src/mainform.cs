@@ -628,9 +628,9 @@ namespace SX863xSX864xEVK
         {
             if (frmAdvanced != null)
             {
-                this.logMaxSamples = frmAdvanced.LogSX864x.MaxSamples.ToString();
-                this.logSamplesPath = frmAdvanced.LogSX864x.Path;
-                this.logSamplesFileName = frmAdvanced.LogSX864x.FileName;
+                this.logMaxSamples = frmAdvanced.Log.MaxSamples.ToString();
+                this.logSamplesPath = frmAdvanced.Log.Path;
+                this.logSamplesFileName = frmAdvanced.Log.FileName;
             }
 
             if (sx863x != null)
@@ -758,9 +758,9 @@ namespace SX863xSX864xEVK
                     frmAdvanced.SX863x = sx863x;
                     frmAdvanced.SX864x = sx864x;
                     frmAdvanced.AdvancedEnabled = false;
-                    frmAdvanced.LogSX864x.MaxSamples = Int32.Parse(this.logMaxSamples);
-                    frmAdvanced.LogSX864x.Path = this.logSamplesPath;
-                    frmAdvanced.LogSX864x.FileName = this.logSamplesFileName;
+                    frmAdvanced.Log.MaxSamples = Int32.Parse(this.logMaxSamples);
+                    frmAdvanced.Log.Path = this.logSamplesPath;
+                    frmAdvanced.Log.FileName = this.logSamplesFileName;
                 }
 
                 if (frmAdvanced.AdvancedEnabled == false)
@@ -800,9 +800,9 @@ namespace SX863xSX864xEVK
         {
             // Copies the log settings back so they are saved on exit even after the advanced form
             // is gone.
-            this.logMaxSamples = frmAdvanced.LogSX864x.MaxSamples.ToString();
-            this.logSamplesPath = frmAdvanced.LogSX864x.Path;
-            this.logSamplesFileName = frmAdvanced.LogSX864x.FileName;
+            this.logMaxSamples = frmAdvanced.Log.MaxSamples.ToString();
+            this.logSamplesPath = frmAdvanced.Log.Path;
+            this.logSamplesFileName = frmAdvanced.Log.FileName;
         }
 
         private void frmAdvanced_Disposed(object sender, EventArgs e)

@@ -585,7 +585,7 @@ namespace SX863xSX864xEVK
             "SX8649",
             "SX8639"});
             this.tsCboxDeviceId.Name = "tsCboxDeviceId";
-            this.tsCboxDeviceId.Size = new System.Drawing.Size(60, 21);
+            this.tsCboxDeviceId.Size = new System.Drawing.Size(80, 21);
             this.tsCboxDeviceId.ToolTipText = "SX864x productId selection";
             this.tsCboxDeviceId.SelectedIndexChanged += new System.EventHandler(this.tsCboxDeviceId_SelectedIndexChanged);
             // 
@@ -600,7 +600,7 @@ namespace SX863xSX864xEVK
             this.tsCboxI2CAddress.AutoSize = false;
             this.tsCboxI2CAddress.AutoToolTip = true;
             this.tsCboxI2CAddress.Name = "tsCboxI2CAddress";
-            this.tsCboxI2CAddress.Size = new System.Drawing.Size(50, 21);
+            this.tsCboxI2CAddress.Size = new System.Drawing.Size(65, 21);
             this.tsCboxI2CAddress.ToolTipText = "SX864x I2C address selection";
             this.tsCboxI2CAddress.SelectedIndexChanged += new System.EventHandler(this.tsCboxI2CAddress_SelectedIndexChanged);
             // 
@@ -654,9 +654,11 @@ namespace SX863xSX864xEVK
             this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.tsHelpToolbar);
             this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.tsTestToolbar);
             this.toolStripContainer1.TopToolStripPanel.MaximumSize = new System.Drawing.Size(0, 50);
+            this.toolStripContainer1.TopToolStripPanel.MinimumSize = new System.Drawing.Size(0, 50);
             // 
             // sx863xControl
             // 
+            this.sx863xControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.sx863xControl.BackColor = System.Drawing.SystemColors.Control;
             this.sx863xControl.Enabled = false;
             this.sx863xControl.Location = new System.Drawing.Point(0, 0);
@@ -669,6 +671,7 @@ namespace SX863xSX864xEVK
             // 
             // sx864xControl
             // 
+            this.sx864xControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.sx864xControl.BackColor = System.Drawing.SystemColors.Control;
             this.sx864xControl.Enabled = false;
             this.sx864xControl.Location = new System.Drawing.Point(0, 0);

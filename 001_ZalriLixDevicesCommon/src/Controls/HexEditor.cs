@@ -63,12 +63,13 @@ namespace ZalriLix.Devices.Common.Controls
             grid.AllowUserToDeleteRows = false;
             grid.AllowUserToResizeRows = false;
             grid.AllowUserToResizeColumns = false;
-            grid.RowHeadersWidth = 56;
+            grid.RowHeadersWidth = 46;
+            // The sixteen columns share the width left beside the row header, so all of them show.
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             for (int i = 0; i < 16; i++)
             {
                 grid.Columns.Add(i.ToString("X"), i.ToString("X"));
-                grid.Columns[i].Width = 22;
                 grid.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             grid.RowCount = (length + 15) / 16;

@@ -36,16 +36,15 @@ namespace ZalriLix.Devices.SX863x.Controls
         }
 
         /// <summary>
-        /// Makes the parameters read-only.
+        /// The view holds no control that reaches the device: its grid edits the NVM image only and
+        /// stays editable, so there is nothing to lock or unlock.
         /// </summary>
         public void DisableControlGroup()
         {
-            propertyGrid.Enabled = false;
         }
 
         public void EnableControlGroup()
         {
-            propertyGrid.Enabled = true;
         }
 
         public event DocumentationChangedEventHandler DocumentationChanged

@@ -152,8 +152,12 @@ namespace ZalriLix.Devices.SX863x
             Load(image);
         }
 
+        /// <summary>
+        /// Writes the image, its CRC byte brought up to date, to an .spm file and closes it.
+        /// </summary>
         public void Save(ref FileStream stream)
         {
+            spm[CrcAddress] = Crc();
             try
             {
                 stream.Write(spm, 0, Size);

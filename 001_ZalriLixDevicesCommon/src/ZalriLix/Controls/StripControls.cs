@@ -94,5 +94,26 @@ namespace ZalriLix.Controls
     /// </summary>
     public class NumericUpDownEx : NumericUpDown
     {
+        /// <summary>
+        /// Keeps the text area left of the spin buttons, where Mono lays it out under them.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (Control text in Controls)
+                foreach (Control buttons in Controls)
+                    if (text is TextBox && buttons.Left > text.Left && text.Right > buttons.Left)
+                        text.Width = buttons.Left - text.Left;
+        }
+
+        /// <summary>
+        /// Ends the box's own text change even when the text stays the same, so that the next key
+        /// typed counts as an edit.
+        /// </summary>
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
     }
 }
