@@ -1,7 +1,7 @@
 // Stand-in for the outside FusionTrackBar control, which no package registry serves. It is a plain
 // track bar: the property editors use only the members that TrackBar already has (Value,
 // Maximum, Orientation, TickFrequency, TickStyle, ValueChanged, BeginInit and EndInit). Unlike
-// TrackBar it takes a Value outside Minimum..Maximum, as the editors' range checks expect.
+// TrackBar it takes a Value outside Minimum..Maximum, such as a stored byte that an editor opens on.
 using System;
 using System.Windows.Forms;
 

@@ -8,6 +8,9 @@ using ZalriLix.Devices.Common.Controls;
 using ZalriLix.Devices.Common.Enumerations;
 using ZalriLix.Devices.Common.General;
 using ZalriLix.Devices.Common.NvmData.PropertyEditors.Button;
+using ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering;
+using ZalriLix.Devices.Common.NvmData.PropertyEditors.General;
+using ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio;
 using ZalriLix.General;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,6 +36,10 @@ namespace Tests
             Assert.Equal(3, wheel.Count);
             Assert.Equal(new[] { 3, 4, 5 }, wheel.Ids);
             Assert.Null(new CapSensors(new CapSensor[] { new CapSensor(CapModeEnum.Slider) }).GetWheel());
+            int count = 0;
+            sensors.DataInserted += delegate { count = sensors.Count; };
+            sensors.Add(new CapSensor(CapModeEnum.Button));
+            Assert.Equal(7, count);
         }
 
         [Fact]
@@ -54,6 +61,12 @@ namespace Tests
             Assert.Equal("0x5A", box.Text);
             registers[1].Value = 0x11;
             Assert.Equal("0x11", box.Text);
+            table.Split = 2;
+            int boxes = 0;
+            foreach (Control control in Kit.Controls(table))
+                if (control is TextBox)
+                    boxes++;
+            Assert.Equal(2, boxes);
         }
 
         [Fact]
@@ -87,8 +100,43 @@ namespace Tests
             Assert.Equal("7", box.Text);
             box.Text = "150";
             Assert.Equal(Color.Red, box.BackColor);
-            Assert.Equal(150, editor.Data);
+            Assert.Equal(7, editor.Data);
+            Assert.Equal(7, slider.Value);
             Assert.Equal("150", Kit.Get<TextBox>(new BtnHysteresisEditor(150, null), "tBoxTrackValue").Text);
+
+            // A cleared box, a typing slip or a fraction leaves the value and the slider in step.
+            foreach (UserControl each in new UserControl[] { editor, new BtnCompNegCntMaxEditor(10, null), new GenPassiveTimerEditor(10, null) })
+            {
+                slider = Kit.Get<TrackBar>(each, "tBarData");
+                box = Kit.Get<TextBox>(each, "tBoxTrackValue");
+                box.Text = "";
+                slider.Value = 9;
+                Assert.Equal("9", box.Text);
+                Kit.Answer<Form>(warning => warning.DialogResult = DialogResult.OK);
+                box.Text = "1x";
+                Assert.Equal(9, Kit.Get<byte>(each, "data"));
+                Assert.Equal("1x", box.Text);
+                slider.Value = 8;
+                Assert.Equal("8", box.Text);
+                Kit.Call(each, "tBoxTrackValue_Enter", box, System.EventArgs.Empty);
+                Kit.Answer<Form>(warning => warning.DialogResult = DialogResult.OK);
+                box.Text = "12.5";
+                Kit.Answer<Form>(warning => warning.DialogResult = DialogResult.OK);
+                Kit.Call(each, "tBoxTrackValue_Validating", box, new System.ComponentModel.CancelEventArgs());
+                Kit.Call(each, "tBoxTrackValue_Validated", box, System.EventArgs.Empty);
+                Assert.Equal("8", box.Text);
+                Assert.Equal(8, Kit.Get<byte>(each, "data"));
+            }
+        }
+
+        [Fact]
+        public void BitEditorsShowEachBitOfTheirByte()
+        {
+            Assert.Equal(0x0E, new EngBtnCfg1Editor(0x0E, null).Data);
+            GpioOutPwrUpEditor editor = new GpioOutPwrUpEditor(0x00, null);
+            editor.Data = 0x03;
+            Assert.Equal(0x03, editor.Data);
+            Assert.Equal("1", Kit.Get<CheckBox>(editor, "btnRegBit0").Text);
         }
 
         [Fact]

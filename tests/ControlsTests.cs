@@ -72,6 +72,10 @@ namespace Tests
             Assert.Equal(1000, pane.CurveList[12].Points[0].Y);
             Assert.Equal("-200", ((TextObj)pane.GraphObjList[0]).Text);
             Assert.Equal("1000", ((TextObj)pane.GraphObjList[12]).Text);
+            display.GraphType = GraphDisplay.GraphTypeEnum.LINE;
+            Assert.Equal(13, pane.CurveList.Count);
+            Assert.IsType<LineItem>(pane.CurveList[0]);
+            Assert.Empty(pane.GraphObjList);
         }
 
         [Fact]

@@ -82,6 +82,10 @@ namespace ZalriLix.Devices.Common
             }
             set
             {
+                if (status != null)
+                {
+                    status.PropertyChanged -= new PropertyChangedEventHandler(Status_PropertyChanged);
+                }
                 status = value;
                 if (status != null)
                 {
@@ -99,6 +103,7 @@ namespace ZalriLix.Devices.Common
         {
             if (disposing && components != null)
             {
+                Status = null;
                 components.Dispose();
             }
             base.Dispose(disposing);

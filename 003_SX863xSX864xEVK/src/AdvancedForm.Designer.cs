@@ -143,7 +143,7 @@ namespace SX863xSX864xEVK {
             // 
             // sfLogSaveFileDlg
             // 
-            this.sfLogSaveFileDlg.DefaultExt = "*.log";
+            this.sfLogSaveFileDlg.DefaultExt = "log";
             this.sfLogSaveFileDlg.Filter = "Log Files(*.log)|*.log|AllFiles(*.*)|*.*";
             // 
             // tipAdvancedFormControl

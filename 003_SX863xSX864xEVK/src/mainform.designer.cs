@@ -611,12 +611,12 @@ namespace SX863xSX864xEVK
             // 
             // ofSpmFileOpenDlg
             // 
-            this.ofSpmFileOpenDlg.DefaultExt = "*.spm";
+            this.ofSpmFileOpenDlg.DefaultExt = "spm";
             this.ofSpmFileOpenDlg.Filter = "SPM Files(*.spm)|*.spm|AllFiles(*.*)|*.*";
             // 
             // sfSpmFileSaveDlg
             // 
-            this.sfSpmFileSaveDlg.DefaultExt = "*.spm";
+            this.sfSpmFileSaveDlg.DefaultExt = "spm";
             this.sfSpmFileSaveDlg.Filter = "SPM Files(*.spm)|*.spm|AllFiles(*.*)|*.*";
             // 
             // tipMainForm

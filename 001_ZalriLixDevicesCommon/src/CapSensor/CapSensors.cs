@@ -71,12 +71,13 @@ namespace ZalriLix.Devices.Common.CapSensor
         }
 
         /// <summary>
-        /// Runs once per Add or Insert, so AddRange raises DataInserted once per element. Replacing
-        /// an item through the indexer goes through OnSet and does not raise it.
+        /// Runs once per Add or Insert, once the item is stored, so AddRange raises DataInserted
+        /// once per element. Replacing an item through the indexer goes through OnSet and does not
+        /// raise it.
         /// </summary>
-        protected override void OnInsert(int index, object value)
+        protected override void OnInsertComplete(int index, object value)
         {
-            base.OnInsert(index, value);
+            base.OnInsertComplete(index, value);
             if (this.DataInserted != null)
             {
                 this.DataInserted(this, EventArgs.Empty);

@@ -40,6 +40,10 @@ namespace ZalriLix.Devices.Common.Controls
             registers.Add(new Register("SpmKeyMsb", 0xAC, 0x00, true, true));
             registers.Add(new Register("SpmKeyLsb", 0xAD, 0x00, true, true));
             registers.Add(new Register("SoftReset", 0xB1, 0x00, true, true));
+            foreach (Register r in registers)
+            {
+                r.PropertyChanged += new PropertyChangedEventHandler(register_PropertyChanged);
+            }
 
             // Only the empty panel is prepared here. Rows are built once Registers or Split is
             // assigned.
@@ -58,6 +62,11 @@ namespace ZalriLix.Devices.Common.Controls
             }
             set
             {
+                // Unsubscribe from the registers shown until now
+                foreach (Register r in registers)
+                {
+                    r.PropertyChanged -= new PropertyChangedEventHandler(register_PropertyChanged);
+                }
                 registers = value;
                 // Subscribe to changes
                 foreach (Register r in value)
@@ -89,6 +98,7 @@ namespace ZalriLix.Devices.Common.Controls
                 {
                     split = value;
                 }
+                BuildTableHeader();
                 BuildTable();
             }
         }
@@ -99,6 +109,7 @@ namespace ZalriLix.Devices.Common.Controls
             if(panel != null)
             {
                 this.Controls.Remove(panel);
+                panel.Dispose();
             }
 
             // The SuspendLayout that follows is paired with ResumeLayout at the end of BuildTable.
@@ -114,10 +125,11 @@ namespace ZalriLix.Devices.Common.Controls
             // Tab order restarts at zero on each build. The panel and the header labels take the
             // first indices.
             tabIndex = 0;
-            // Each group is three columns (name, address, value), and the group count is (Count %
-            // split) + split. For 19 registers and split 2 that is 1 + 2 = 3 groups, or 9 columns;
-            // with split 1 it is 0 + 1 = 1 group, or 3 columns.
-            panel.ColumnCount = 3 * (int)((registers.Count % split) + split);
+            // Each group is three columns (name, address, value) and holds Count / split rows (at
+            // least one), so 19 registers and split 4 give groups of 4, 4, 4, 4 and 3: 5 groups,
+            // or 15 columns; with split 1 it is 1 group, or 3 columns.
+            int rows = Math.Max(1, (int)(registers.Count / split));
+            panel.ColumnCount = 3 * Math.Max(1, (registers.Count + rows - 1) / rows);
             panel.RowCount = 2; // +2 for header
             panel.Margin = new Padding(0);
             panel.AutoSize = true;

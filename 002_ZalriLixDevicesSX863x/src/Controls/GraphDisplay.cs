@@ -223,10 +223,26 @@ namespace ZalriLix.Devices.SX863x.Controls
                 return graphType;
             }
 
-            // This only stores the value. The curves built in the constructor are not rebuilt.
+            // The curves are built anew for the type, as the constructor builds them.
             set
             {
                 graphType = value;
+                graphPane.CurveList.Clear();
+                graphPane.GraphObjList.Clear();
+                graphPane.XAxis.Type = (graphType == GraphTypeEnum.LINE) ? AxisType.Linear : AxisType.Text;
+                for (int i = 0; i < SensorsColors.Length; i++)
+                {
+                    if (graphType == GraphTypeEnum.LINE)
+                        graphPane.AddCurve("Cap " + i, new RollingPointPairList(1200), SensorsColors[i], SymbolType.None);
+                    else
+                        graphPane.AddBar("Cap " + i, new double[] { 0 }, new double[] { 0 }, SensorsColors[i]);
+                }
+                if (graphType == GraphTypeEnum.BAR)
+                {
+                    CreateRawDataBarGraphLabels(graphPane, false, "");
+                }
+                graph.AxisChange();
+                graph.Invalidate();
             }
         }
 

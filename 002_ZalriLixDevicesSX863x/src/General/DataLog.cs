@@ -50,8 +50,8 @@ namespace ZalriLix.Devices.SX863x.General
 
         #region Properties
         /// <summary>
-        /// Write-only. Handlers are attached each time a different device is assigned. Only
-        /// SensorsDcvValuesChanged drives logging.
+        /// Write-only. Handlers are moved from the previous device each time a different device is
+        /// assigned. Only SensorsDcvValuesChanged drives logging.
         /// </summary>
         public SX863x SX863x
         {
@@ -59,6 +59,12 @@ namespace ZalriLix.Devices.SX863x.General
             {
                 if (sx863x != value)
                 {
+                    if (sx863x != null)
+                    {
+                        sx863x.PropertyChanged -= new PropertyChangedEventHandler(sx863x_PropertyChanged);
+                        sx863x.NvmData.PropertyChanged -= new PropertyChangedEventHandler(NvmData_PropertyChanged);
+                        sx863x.SensorsDcvValuesChanged -= new EventHandler(sx863x_Updated);
+                    }
                     sx863x = value;
                     sx863x.PropertyChanged += new PropertyChangedEventHandler(sx863x_PropertyChanged);
                     sx863x.NvmData.PropertyChanged += new PropertyChangedEventHandler(NvmData_PropertyChanged);

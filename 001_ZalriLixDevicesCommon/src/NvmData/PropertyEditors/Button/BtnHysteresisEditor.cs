@@ -88,7 +88,10 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                 // A lone minus sign or an empty box is left unparsed while the user is still
                 // typing.
                 if (tBoxTrackValue.Text == "-" || tBoxTrackValue.Text == "")
+                {
+                    inTboxTrackValueTextChanged = false;
                     return;
+                }
  
                 Byte retVal = 0;
                 Byte minVal = 0;
@@ -107,19 +110,16 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                     else
                     {
                         tBoxTrackValue.BackColor = System.Drawing.SystemColors.Window;
+                        // Only a value in range reaches data and the slider.
+                        data = retVal;
+                        tBarData.Value = ((int)data);
                     }
                 }
                 catch (Exception exp)
                 {
                     MessageBox.Show(exp.Message + "The value must be in the range: " + minVal.ToString() + " - " + maxVal.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    inTboxTrackValueTextChanged = false;
                     return;
-                }
-                finally
-                {
-                    // This runs even after the catch returns. If conversion failed, retVal is
-                    // still 0, so data and the slider drop to 0.
-                    data = retVal;
-                    tBarData.Value = ((int)data);
                 }
             }
             inTboxTrackValueTextChanged = false;
@@ -140,8 +140,8 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
             double maxVal = 100;
             try
             {
-                // Parsed as double, so a fraction such as 12.5 passes this check.
-                value = Convert.ToDouble(tBoxTrackValue.Text);
+                // Parsed as Validated parses it, so a fraction such as 12.5 is put back here.
+                value = Convert.ToByte(tBoxTrackValue.Text);
 
                 if (value > maxVal || value < minVal)
                     throw (new Exception("The value must be in the range: " + minVal.ToString() + " - " + maxVal.ToString()));

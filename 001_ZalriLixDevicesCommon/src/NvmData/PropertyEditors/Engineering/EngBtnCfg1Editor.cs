@@ -207,7 +207,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
             // nud1
             // 
             nud1.Location = new Point(120, 119);
-            nud1.Maximum = new decimal(new int[] { 13, 0, 0, 0 });
+            nud1.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             nud1.Name = "nud1";
             nud1.Size = new Size(110, 20);
             nud1.TabIndex = 7;

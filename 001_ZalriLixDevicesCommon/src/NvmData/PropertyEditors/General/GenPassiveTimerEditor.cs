@@ -109,6 +109,9 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
                     else
                     {
                         tBoxTrackValue.BackColor = SystemColors.Window;
+                        // Only a value in range reaches data and the slider.
+                        data = (byte)rd;
+                        tBarData.Value = data;
                     }
                 }
                 catch (Exception ex)
@@ -118,11 +121,6 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
                     inTboxTrackValueTextChanged = false;
                     return;
 
-                }
-                finally
-                {
-                    data = (byte)rd;
-                    tBarData.Value = data;
                 }
             }
             inTboxTrackValueTextChanged = false;

@@ -282,7 +282,8 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
             set
             {
                 // Changing Checked below raises cBtn_CheckedChanged, which recomputes data from
-                // the buttons. Once the loop ends, data again equals value.
+                // the buttons, so the bits are read from value. Once the loop ends, data again
+                // equals value.
                 if (this.data != value)
                 {
                     this.data = value;
@@ -292,7 +293,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
                     {
                         if (this.btnRegBit[index] != null)
                         {
-                            if ((this.data & num) == num)
+                            if ((value & num) == num)
                             {
                                 this.btnRegBit[index].Checked = false;
                                 this.btnRegBit[index].Text = "1";

@@ -134,6 +134,11 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.SliderWheel
                     if ((num <= num3) && (num >= num2))
                     {
                         this.tBoxTrackValue.BackColor = SystemColors.Window;
+                        // Integer division truncates, so "1001" gives 250. Because the flag is
+                        // set, the bar change does not rewrite the text. Only a value in range
+                        // reaches data and the bar.
+                        this.data = (byte)(num / 4);
+                        this.tBarData.Value = this.data;
                     }
                     else
                     {
@@ -143,14 +148,6 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.SliderWheel
                 catch (Exception exception)
                 {
                     MessageBox.Show(exception.Message + "The value must be in the range: " + num2.ToString() + " - " + num3.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-                finally
-                {
-                    // Integer division truncates, so "1001" gives 250. Because the flag is set,
-                    // the bar change does not rewrite the text. The finally block runs after a
-                    // parse failure too, and then num is still 0.
-                    this.data = (byte)(num / 4);
-                    this.tBarData.Value = this.data;
                 }
             }
             this.inTboxTrackValueTextChanged = false;
