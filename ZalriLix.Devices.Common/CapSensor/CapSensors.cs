@@ -112,41 +112,41 @@ namespace ZalriLix.Devices.Common.CapSensor
         /// </summary>
         public Slider GetSlider()
         {
-            int num;
-            int num2 = 0;
+            int index;
+            int count = 0;
             List<int> list = new List<int>();
-            for (num = 0; num < base.Count; num++)
+            for (index = 0; index < base.Count; index++)
             {
-                if (this[num].Mode == CapModeEnum.Slider)
+                if (this[index].Mode == CapModeEnum.Slider)
                 {
-                    num2++;
-                    list.Add(num);
+                    count++;
+                    list.Add(index);
                 }
             }
-            if (num2 > 0)
+            if (count > 0)
             {
-                return new Slider(num2, list.ToArray());
+                return new Slider(count, list.ToArray());
             }
             return null;
         }
 
         public Wheel GetWheel()
         {
-            int num;
-            int num2 = 0;
+            int index;
+            int count = 0;
             List<int> list = new List<int>();
-            for (num = 0; num < base.Count; num++)
+            for (index = 0; index < base.Count; index++)
             {
-                if (this[num].Mode == CapModeEnum.Wheel)
+                if (this[index].Mode == CapModeEnum.Wheel)
                 {
-                    num2++;
-                    list.Add(num);
+                    count++;
+                    list.Add(index);
                 }
             }
             // Null when the scan finds no channel.
-            if (num2 > 0)
+            if (count > 0)
             {
-                return new Wheel(num2, list.ToArray());
+                return new Wheel(count, list.ToArray());
             }
             return null;
         }
@@ -170,12 +170,12 @@ namespace ZalriLix.Devices.Common.CapSensor
         public class CapSensorEnumerator : IEnumerator
         {
             private IEnumerator baseEnumerator;
-            private IEnumerable temp;
+            private IEnumerable collection;
 
-            public CapSensorEnumerator(CapSensors mappings)
+            public CapSensorEnumerator(CapSensors sensors)
             {
-                this.temp = mappings;
-                this.baseEnumerator = this.temp.GetEnumerator();
+                this.collection = sensors;
+                this.baseEnumerator = this.collection.GetEnumerator();
             }
 
             public bool MoveNext()

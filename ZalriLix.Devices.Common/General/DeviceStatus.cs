@@ -155,20 +155,16 @@ namespace ZalriLix.Devices.Common.General
             }
         }
 
-        private byte calCounter;                                                            // Compare cycle count            
-        /// <summary>
-        /// The property is named CompCounter while its field is calCounter. Notifications must use
-        /// the property name, because that is the name bindings look up.
-        /// </summary>
+        private byte compCounter;                                                            // Compare cycle count            
         public byte CompCounter
         {
             get
             {
-                return calCounter;
+                return compCounter;
             }
             set
             {
-                calCounter = value;
+                compCounter = value;
                 OnPropertyChanged("CompCounter");
             }
         }

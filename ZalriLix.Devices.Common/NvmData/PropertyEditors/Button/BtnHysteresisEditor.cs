@@ -41,7 +41,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
             InitializeComponent();
             // The text is also set directly because ValueChanged need not fire when data equals
             // the slider's current value, for example 0.
-            tBarData.Value = ((int)data);
+            tBarData.Value = data;
 
             tBoxTrackValue.Text = tBarData.Value.ToString();
 
@@ -59,7 +59,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                 if (tBarData.Value != value)
                 {
                     this.data = value;
-                    tBarData.Value = ((int)data);
+                    tBarData.Value = data;
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                     return;
                 }
  
-                Byte retVal = 0;
+                Byte value = 0;
                 Byte minVal = 0;
                 Byte maxVal = 100;
 
@@ -101,9 +101,9 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                 {
                     // Convert.ToByte throws for non-digits and for values above 255, so those go
                     // to the catch. Values from 101 to 255 parse and turn the box red.
-                    retVal = Convert.ToByte(tBoxTrackValue.Text);
+                    value = Convert.ToByte(tBoxTrackValue.Text);
 
-                    if (retVal > maxVal || retVal < minVal)
+                    if (value > maxVal || value < minVal)
                     {
                         tBoxTrackValue.BackColor = Color.Red;
                     }
@@ -111,8 +111,8 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
                     {
                         tBoxTrackValue.BackColor = System.Drawing.SystemColors.Window;
                         // Only a value in range reaches data and the slider.
-                        data = retVal;
-                        tBarData.Value = ((int)data);
+                        data = value;
+                        tBarData.Value = data;
                     }
                 }
                 catch (Exception exp)
@@ -160,7 +160,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Button
         {
             // This runs after Validating, so the text is either in range or has been restored.
             data = Convert.ToByte(tBoxTrackValue.Text);
-            tBarData.Value = ((int)data);
+            tBarData.Value = data;
         }
 
         /// <summary> 

@@ -50,7 +50,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
             {
                 if (tBarData.Value != value)
                 {
-                    tBarData.Value = (byte)value;
+                    tBarData.Value = value;
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
                     return;
                 }
 
-                byte rd;
+                byte value;
                 byte lower = 0;
                 byte upper = 255;
 
@@ -81,7 +81,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
                 {
                     // ToByte alone enforces 0 to 255. It throws on non-numeric text, and on
                     // out-of-range text such as "256" or "-1".
-                    rd = Convert.ToByte(tBoxTrackValue.Text);
+                    value = Convert.ToByte(tBoxTrackValue.Text);
                 }
                 catch (Exception ex)
                 {
@@ -91,7 +91,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
 
                 }
 
-                tBarData.Value = rd;
+                tBarData.Value = value;
                 
             }
         }
@@ -109,7 +109,6 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
         private void tBoxTrackValue_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             TextBox localBox = (TextBox)sender;
-            byte rd;
             byte lower = 0;
             byte upper = 255;
 
@@ -117,7 +116,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Engineering
             //revert to the previous value
             try
             {
-                rd = Convert.ToByte(localBox.Text);
+                Convert.ToByte(localBox.Text);
             }
             catch (Exception ex)
             {

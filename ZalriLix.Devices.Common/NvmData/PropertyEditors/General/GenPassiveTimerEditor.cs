@@ -93,16 +93,16 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
                     return;
                 }
 
-                double rd = 1;
+                double value = 1;
                 double lower = 0.0;
                 double upper = 255;
 
                 try
                 {
                     // ToInt16 throws on non-numeric text, or on anything outside -32768 to 32767.
-                    rd = Convert.ToInt16(tBoxTrackValue.Text);
+                    value = Convert.ToInt16(tBoxTrackValue.Text);
 
-                    if (rd > upper || rd < lower)
+                    if (value > upper || value < lower)
                     {
                         tBoxTrackValue.BackColor = Color.Red;
                     }
@@ -110,7 +110,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
                     {
                         tBoxTrackValue.BackColor = SystemColors.Window;
                         // Only a value in range reaches data and the slider.
-                        data = (byte)rd;
+                        data = (byte)value;
                         tBarData.Value = data;
                     }
                 }
@@ -141,7 +141,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
         private void tBoxTrackValue_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             TextBox localBox = (TextBox)sender;
-            short rd;
+            short value;
             short lower = 0;
             short upper = 255;
 
@@ -149,8 +149,8 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.General
             //revert to the previous value
             try
             {
-                rd = Convert.ToInt16(tBoxTrackValue.Text);
-                if (rd > upper || rd < lower)
+                value = Convert.ToInt16(tBoxTrackValue.Text);
+                if (value > upper || value < lower)
                 {
                     throw new Exception("The value must be in the range: " + lower.ToString() + " - " + upper.ToString());
                 }

@@ -44,14 +44,14 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
             // The mask walks from 0x80 down to 0x01 while index walks 7 to 0, so bit n drives the
             // button whose Tag is n. For example, 0x81 leaves buttons 7 and 0 released and showing
             // "1".
-            int num = 0x80;
+            int mask = 0x80;
             int index = 7;
-            while (num != 0)
+            while (mask != 0)
             {
                 // A slot stays null when no CheckBox carries that Tag.
                 if (this.btnRegBit[index] != null)
                 {
-                    if ((data & num) == num)
+                    if ((data & mask) == mask)
                     {
                         this.btnRegBit[index].Checked = false;
                         this.btnRegBit[index].Text = "1";
@@ -62,7 +62,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
                         this.btnRegBit[index].Text = "0";
                     }
                 }
-                num = num >> 1;
+                mask = mask >> 1;
                 index--;
             }
             this.editorService = editorService;
@@ -82,15 +82,15 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
             // Rebuilds the whole byte from all eight buttons instead of flipping one bit, so data
             // always matches what is shown.
             this.data = 0;
-            int num = 0x80;
+            int mask = 0x80;
             int index = 7;
-            while (num != 0)
+            while (mask != 0)
             {
                 if (!this.btnRegBit[index].Checked)
                 {
-                    this.data = (byte)(this.data | ((byte)num));
+                    this.data = (byte)(this.data | ((byte)mask));
                 }
-                num = num >> 1;
+                mask = mask >> 1;
                 index--;
             }
         }
@@ -107,13 +107,13 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
         /// <summary>
         /// Each CheckBox Tag must convert to 0–7. It is both the array slot and the bit number.
         /// </summary>
-        private void GetRegBitControls(ref CheckBox[] btn)
+        private void GetRegBitControls(ref CheckBox[] buttons)
         {
             foreach (Control control in this.Controls)
             {
                 if (control is CheckBox)
                 {
-                    btn[Convert.ToInt32(control.Tag)] = (CheckBox)control;
+                    buttons[Convert.ToInt32(control.Tag)] = (CheckBox)control;
                 }
             }
         }
@@ -287,13 +287,13 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
                 if (this.data != value)
                 {
                     this.data = value;
-                    int num = 0x80;
+                    int mask = 0x80;
                     int index = 7;
-                    while (num != 0)
+                    while (mask != 0)
                     {
                         if (this.btnRegBit[index] != null)
                         {
-                            if ((value & num) == num)
+                            if ((value & mask) == mask)
                             {
                                 this.btnRegBit[index].Checked = false;
                                 this.btnRegBit[index].Text = "1";
@@ -304,7 +304,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.Gpio
                                 this.btnRegBit[index].Text = "0";
                             }
                         }
-                        num = num >> 1;
+                        mask = mask >> 1;
                         index--;
                     }
                 }

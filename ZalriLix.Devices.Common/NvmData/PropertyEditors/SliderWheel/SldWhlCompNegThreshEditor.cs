@@ -119,25 +119,25 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.SliderWheel
 
         private void tBoxTrackValue_TextChanged(object sender, EventArgs e)
         {
-            short num = 0;
+            short value = 0;
             this.inTboxTrackValueTextChanged = true;
             // "-" and "" are skipped so a partly typed entry does not raise a parse warning.
             if (!this.inBarDataValueChanged && ((this.tBoxTrackValue.Text != "-") && (this.tBoxTrackValue.Text != "")))
             {
-                short num2 = 0;
+                short lower = 0;
                 // 0x3fc is 1020, which is 4 × 255, the largest text that divides back into the
                 // bar's range.
-                short num3 = 0x3fc;
+                short upper = 0x3fc;
                 try
                 {
-                    num = Convert.ToInt16(this.tBoxTrackValue.Text);
-                    if ((num <= num3) && (num >= num2))
+                    value = Convert.ToInt16(this.tBoxTrackValue.Text);
+                    if ((value <= upper) && (value >= lower))
                     {
                         this.tBoxTrackValue.BackColor = SystemColors.Window;
                         // Integer division truncates, so "1001" gives 250. Because the flag is
                         // set, the bar change does not rewrite the text. Only a value in range
                         // reaches data and the bar.
-                        this.data = (byte)(num / 4);
+                        this.data = (byte)(value / 4);
                         this.tBarData.Value = this.data;
                     }
                     else
@@ -147,7 +147,7 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.SliderWheel
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(exception.Message + "The value must be in the range: " + num2.ToString() + " - " + num3.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(exception.Message + "The value must be in the range: " + lower.ToString() + " - " + upper.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             this.inTboxTrackValueTextChanged = false;
@@ -166,15 +166,15 @@ namespace ZalriLix.Devices.Common.NvmData.PropertyEditors.SliderWheel
         private void tBoxTrackValue_Validating(object sender, CancelEventArgs e)
         {
             TextBox box = (TextBox)sender;
-            short num;
-            short num2 = 0;
-            short num3 = 0x3fc;
+            short value;
+            short lower = 0;
+            short upper = 0x3fc;
             try
             {
-                num = Convert.ToInt16(this.tBoxTrackValue.Text);
-                if ((num > num3) || (num < num2))
+                value = Convert.ToInt16(this.tBoxTrackValue.Text);
+                if ((value > upper) || (value < lower))
                 {
-                    throw new Exception("The value must be in the range: " + num2.ToString() + " - " + num3.ToString());
+                    throw new Exception("The value must be in the range: " + lower.ToString() + " - " + upper.ToString());
                 }
             }
             catch (Exception exception)
