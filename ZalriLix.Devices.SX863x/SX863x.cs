@@ -108,7 +108,7 @@ namespace ZalriLix.Devices.SX863x
         #region Constructor
         public SX863x()
         {
-            registers.Add(new Register("IrqSrc", 0x00, 0x00, true, false));
+            registers.Add(new Register("IrqSrc", IrqSrc, 0x00, true, false));
             registers.Add(new Register("CapStatMsb", 0x01, 0x00, true, false));
             registers.Add(new Register("CapStatLsb", 0x02, 0x00, true, false));
             registers.Add(new Register("SldPosMsb", 0x03, 0x00, true, false));
@@ -116,13 +116,13 @@ namespace ZalriLix.Devices.SX863x
             registers.Add(new Register("Reserved", 0x05, 0x00, true, false));
             registers.Add(new Register("Reserved", 0x06, 0x00, true, false));
             registers.Add(new Register("GpiStat", 0x07, 0x00, true, false));
-            registers.Add(new Register("SpmStat", 0x08, 0x00, true, false));
-            registers.Add(new Register("CompOpMode", 0x09, 0x00, true, true));
+            registers.Add(new Register("SpmStat", SpmStat, 0x00, true, false));
+            registers.Add(new Register("CompOpMode", CompOpMode, 0x00, true, true));
             registers.Add(new Register("GpoCtrl", 0x0A, 0x00, true, true));
             registers.Add(new Register("GppPinId", 0x0B, 0x00, true, true));
             registers.Add(new Register("GppIntensity", 0x0C, 0x00, true, true));
-            registers.Add(new Register("SpmCfg", 0x0D, 0x00, true, true));
-            registers.Add(new Register("SpmBaseAddr", 0x0E, 0x00, true, true));
+            registers.Add(new Register("SpmCfg", SpmCfg, 0x00, true, true));
+            registers.Add(new Register("SpmBaseAddr", SpmBaseAddr, 0x00, true, true));
             registers.Add(new Register("Reserved", 0x0F, 0x00, true, true));
             registers.Add(new Register("SpmKeyMsb", SpmKeyMsb, 0x00, true, true));
             registers.Add(new Register("SpmKeyLsb", SpmKeyLsb, 0x00, true, true));

@@ -173,7 +173,7 @@ namespace ZalriLix.Devices.SX863x.Controls
                 for (int i = 0; i < SensorsData.Length; i++)
                 {
                     // Each channel gets its own one-point bar at (0, 0), updated later in place.
-                    SensorsData[i] = (BarItem)graphPane.AddBar("Cap " + i, new double[]{ 0 }, new double[]{ 0 }, SensorsColors[i]);
+                    SensorsData[i] = graphPane.AddBar("Cap " + i, new double[]{ 0 }, new double[]{ 0 }, SensorsColors[i]);
                 }
 
                 // One label per bar, in bar order, as UpdateRawDataBarGraph expects, placed on the
@@ -261,9 +261,9 @@ namespace ZalriLix.Devices.SX863x.Controls
           else
             offset = ( (float)( pane.XAxis.Scale.Max - pane.XAxis.Scale.Min ) * 0.02f );
 
-          // g counts every curve, bar or not, and is passed to BarCenterValue as the bar's
+          // curveIndex counts every curve, bar or not, and is passed to BarCenterValue as the bar's
           // ordinal.
-          int g = 0;
+          int curveIndex = 0;
 
           ValueHandler valueHandler = new ValueHandler( pane, true );
 
@@ -277,7 +277,7 @@ namespace ZalriLix.Devices.SX863x.Controls
               {
                 double x, y, baseVal;
                 valueHandler.GetValues( curve, j, out x, out y, out baseVal );
-                float xPos = (float)valueHandler.BarCenterValue( bar, bar.GetBarWidth( pane ), j, x, g );
+                float xPos = (float)valueHandler.BarCenterValue( bar, bar.GetBarWidth( pane ), j, x, curveIndex );
                 // The label text comes from Y when isHBar is true, otherwise from X.
                 String valLabel = ( isHBar ? points[j].Y : points[j].X ).ToString( valueFormat );
                 float yPos;
@@ -287,9 +287,9 @@ namespace ZalriLix.Devices.SX863x.Controls
                   yPos = (float)baseVal + offset;
                 TextObj text;
                 if ( isHBar )
-                  text = new TextObj( valLabel, (double)xPos, yPos );
+                  text = new TextObj( valLabel, xPos, yPos );
                 else
-                  text = new TextObj( valLabel, yPos, (double)xPos );
+                  text = new TextObj( valLabel, yPos, xPos );
 
                 text.Location.CoordinateFrame = CoordType.AxisXYScale;
                 text.FontSpec.Size = 8;
@@ -306,7 +306,7 @@ namespace ZalriLix.Devices.SX863x.Controls
                 pane.GraphObjList.Add( text );
               }
             }
-            g += 1;
+            curveIndex += 1;
           }
         }
 
@@ -319,12 +319,12 @@ namespace ZalriLix.Devices.SX863x.Controls
 
                 // id is the curve index, 0 to 12 for the thirteen channels. Any other id, or a
                 // non-bar curve, ends up in the catch below.
-                BarItem bI = graph.GraphPane.CurveList[id] as BarItem;
-                IPointListEdit point = bI.Points as IPointListEdit;
+                BarItem bar = graph.GraphPane.CurveList[id] as BarItem;
+                IPointListEdit points = bar.Points as IPointListEdit;
 
                 // Each bar was created with a single point, so index 0 is its only value. After
                 // Clear() that point is gone and this throws.
-                point[0].Y = value;
+                points[0].Y = value;
 
                 // A Text axis places bars at ordinal positions instead of at their X values.
                 graph.GraphPane.XAxis.Type = AxisType.Text;
@@ -333,12 +333,12 @@ namespace ZalriLix.Devices.SX863x.Controls
                 // This relies on GraphObjList holding exactly one TextObj per bar, in CurveList
                 // order, with nothing added ahead of them. CreateRawDataBarGraphLabels produces
                 // that order when each bar has one point.
-                TextObj t = graph.GraphPane.GraphObjList[id] as TextObj;
+                TextObj label = graph.GraphPane.GraphObjList[id] as TextObj;
                 // For a negative value the label hangs below the bar end; for a positive one it
                 // sits above it.
-                t.Location.AlignV = (value < 0) ? AlignV.Top : AlignV.Bottom;
-                t.Text            = value.ToString();
-                t.Location.Y      = value;
+                label.Location.AlignV = (value < 0) ? AlignV.Top : AlignV.Bottom;
+                label.Text            = value.ToString();
+                label.Location.Y      = value;
 
                 graph.AxisChange();
             

@@ -22,7 +22,7 @@ namespace ZalriLix.Devices.SX863x.General
         private int maxSamples = 1000;
         private FileStream fileStream;
         private StreamWriter streamWriter;
-        private bool state;
+        private bool logging;
         private long samples;
         private SX863x sx863x;
         /// <summary>
@@ -267,7 +267,7 @@ namespace ZalriLix.Devices.SX863x.General
 
             // Rows are written only between Start and Stop, and only once a device has been
             // assigned.
-            if (sx863x != null && state)
+            if (sx863x != null && logging)
             {
                 // samples counts data rows written since the last Start. The header lines are not
                 // counted.
@@ -339,7 +339,7 @@ namespace ZalriLix.Devices.SX863x.General
                 else
                 {
                     // This line is reached on every device update after the limit, until Stop
-                    // clears state. The file is not closed here, so a Stoped subscriber must call
+                    // clears logging. The file is not closed here, so a Stoped subscriber must call
                     // Stop. With MaxSamples zero or negative, no data row is ever written.
                     OnStop();
                 }
@@ -359,7 +359,7 @@ namespace ZalriLix.Devices.SX863x.General
                 // With ASCII encoding, any non-ASCII character in the output is written as "?".
                 streamWriter = new StreamWriter(fileStream, Encoding.ASCII);
 
-                // The header is written before state is set. An update arriving during Start
+                // The header is written before logging is set. An update arriving during Start
                 // therefore cannot write a data row ahead of the header.
                 GenerateFileHeader();
 
@@ -367,7 +367,7 @@ namespace ZalriLix.Devices.SX863x.General
 
                 // Set last, so logging turns on only after the writer, the header and the counter
                 // are ready.
-                state = true;
+                logging = true;
             }
             catch (Exception ex)
             {
@@ -379,9 +379,9 @@ namespace ZalriLix.Devices.SX863x.General
         {
             try
             {
-                // state is cleared before the writer closes, so a later update does not write to a
+                // logging is cleared before the writer closes, so a later update does not write to a
                 // closed writer. Closing the StreamWriter also closes the FileStream under it.
-                state = false;
+                logging = false;
                 streamWriter.Close();
             }
             catch (Exception ex)
@@ -669,11 +669,11 @@ namespace ZalriLix.Devices.SX863x.General
         public class RegisterData
         {
             #region Variables
-            bool genStat;
-            bool btnStat;
+            bool irqSrc;
+            bool capStat;
             bool sldPos;
             bool sldPress;
-            bool gpioCtrl;
+            bool gpoCtrl;
             bool gpiStat;
             bool spmStat;
             bool compOpMode;
@@ -686,11 +686,11 @@ namespace ZalriLix.Devices.SX863x.General
             {
                 get
                 {
-                    return genStat;
+                    return irqSrc;
                 }
                 set
                 {
-                    genStat = value;
+                    irqSrc = value;
                 }
             }
 
@@ -698,11 +698,11 @@ namespace ZalriLix.Devices.SX863x.General
             {
                 get
                 {
-                    return btnStat;
+                    return capStat;
                 }
                 set
                 {
-                    btnStat = value;
+                    capStat = value;
                 }
             }
 
@@ -734,11 +734,11 @@ namespace ZalriLix.Devices.SX863x.General
             {
                 get
                 {
-                    return gpioCtrl;
+                    return gpoCtrl;
                 }
                 set
                 {
-                    gpioCtrl = value;
+                    gpoCtrl = value;
                 }
             }
 
