@@ -11,8 +11,8 @@ namespace SX863xSX864xEVK
     public partial class SX863xControl : UserControl, INotifyDocumentationChanged
     {
         private SX863x sx863x;
-        private ErrorEventHandler ErrorEvent;
-        private DocumentationChangedEventHandler DocumentationChangedEvent;
+        private ErrorEventHandler error;
+        private DocumentationChangedEventHandler documentationChanged;
 
         public SX863xControl()
         {
@@ -70,16 +70,16 @@ namespace SX863xSX864xEVK
         /// </summary>
         public event ErrorEventHandler Error
         {
-            add { ErrorEvent += value; }
-            remove { ErrorEvent -= value; }
+            add { error += value; }
+            remove { error -= value; }
         }
 
         private void OnError(byte status, string message)
         {
             // With no subscribers the error is dropped without notice.
-            if (ErrorEvent != null)
+            if (error != null)
             {
-                ErrorEvent(this, new ErrorEventArgs(status, message));
+                error(this, new ErrorEventArgs(status, message));
             }
         }
 
@@ -129,15 +129,15 @@ namespace SX863xSX864xEVK
         #region INotifyDocumentationChanged Members
         public event DocumentationChangedEventHandler DocumentationChanged
         {
-            add { DocumentationChangedEvent += value; }
-            remove { DocumentationChangedEvent -= value; }
+            add { documentationChanged += value; }
+            remove { documentationChanged -= value; }
         }
 
         private void OnDocumentationChanged(DocumentationChangedEventArgs e)
         {
-            if (DocumentationChangedEvent != null)
+            if (documentationChanged != null)
             {
-                DocumentationChangedEvent(this, e);
+                documentationChanged(this, e);
             }
         }
         #endregion

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
 
+using ZalriLix.Devices.Common.Enumerations;
 using ZalriLix.General;
 using ZalriLix.General.Events;
 using ZalriLix.General.Interfaces;
@@ -139,8 +140,7 @@ namespace SX863xSX864xEVK
         {
             get
             {
-                Assembly assembly = Assembly.GetExecutingAssembly();
-                AssemblyName name = assembly.GetName();
+                AssemblyName name = Assembly.GetExecutingAssembly().GetName();
                 if (name.Version.ToString() != "")
                 {
                     return name.Version.ToString();
@@ -182,7 +182,7 @@ namespace SX863xSX864xEVK
         /// </summary>
         private void OnErrorDisplay(byte status, string message)
         {
-            if (status != 0)
+            if (status != (byte)ErrorStatus.OK)
             {// Error
                 tsLblStatus.Text = "ERROR: " + message;
             }
@@ -203,9 +203,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                ErrorDelegate del = new ErrorDelegate(this.OnError);
-                object[] args = new object[] { status, message };
-                this.BeginInvoke(del, args);
+                this.BeginInvoke(new ErrorDelegate(this.OnError), new object[] { status, message });
             }
             else
             {
@@ -270,49 +268,49 @@ namespace SX863xSX864xEVK
             // index 6, "SX8635". Any other value, 0 included, selects "NONE".
             switch (id)
             {
-                case 0:
+                case (int)ProductIDEnum.NONE:
                     tsCboxDeviceId.SelectedIndex = 0;
                     break;
-                case 8:
+                case (int)ProductIDEnum.SX8643:
                     tsCboxDeviceId.SelectedIndex = 1;
                     break;
-                case 9:
+                case (int)ProductIDEnum.SX8633:
                     tsCboxDeviceId.SelectedIndex = 2;
                     break;
-                case 16:
+                case (int)ProductIDEnum.SX8644:
                     tsCboxDeviceId.SelectedIndex = 3;
                     break;
-                case 17:
+                case (int)ProductIDEnum.SX8634:
                     tsCboxDeviceId.SelectedIndex = 4;
                     break;
-                case 24:
+                case (int)ProductIDEnum.SX8645:
                     tsCboxDeviceId.SelectedIndex = 5;
                     break;
-                case 25:
+                case (int)ProductIDEnum.SX8635:
                     tsCboxDeviceId.SelectedIndex = 6;
                     break;
-                case 32:
+                case (int)ProductIDEnum.SX8646:
                     tsCboxDeviceId.SelectedIndex = 7;
                     break;
-                case 33:
+                case (int)ProductIDEnum.SX8636:
                     tsCboxDeviceId.SelectedIndex = 8;
                     break;
-                case 40:
+                case (int)ProductIDEnum.SX8647:
                     tsCboxDeviceId.SelectedIndex = 9;
                     break;
-                case 41:
+                case (int)ProductIDEnum.SX8637:
                     tsCboxDeviceId.SelectedIndex = 10;
                     break;
-                case 48:
+                case (int)ProductIDEnum.SX8648:
                     tsCboxDeviceId.SelectedIndex = 11;
                     break;
-                case 49:
+                case (int)ProductIDEnum.SX8638:
                     tsCboxDeviceId.SelectedIndex = 12;
                     break;
-                case 56:
+                case (int)ProductIDEnum.SX8649:
                     tsCboxDeviceId.SelectedIndex = 13;
                     break;
-                case 57:
+                case (int)ProductIDEnum.SX8639:
                     tsCboxDeviceId.SelectedIndex = 14;
                     break;
                 default:
@@ -836,8 +834,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                ConnectedDelegate del = new ConnectedDelegate(this.OnConnected);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new ConnectedDelegate(this.OnConnected));
             }
             else
             {
@@ -849,8 +846,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                DisconnectedDelegate del = new DisconnectedDelegate(this.OnDisconnected);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new DisconnectedDelegate(this.OnDisconnected));
             }
             else
             {
@@ -935,9 +931,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                SX86xxDataChangedDelegate del = new SX86xxDataChangedDelegate(this.OnSx863xPorpertyChanged);
-                object[] args = new object[] { sender, e };
-                this.BeginInvoke(del, args);
+                this.BeginInvoke(new SX86xxDataChangedDelegate(this.OnSx863xPorpertyChanged), new object[] { sender, e });
             }
             else
             {
@@ -964,8 +958,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                ConnectedDelegate del = new ConnectedDelegate(this.OnConnected);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new ConnectedDelegate(this.OnConnected));
             }
             else
             {
@@ -977,8 +970,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                DisconnectedDelegate del = new DisconnectedDelegate(this.OnDisconnected);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new DisconnectedDelegate(this.OnDisconnected));
             }
             else
             {
@@ -1057,9 +1049,7 @@ namespace SX863xSX864xEVK
         {
             if (this.InvokeRequired)
             {
-                SX86xxDataChangedDelegate del = new SX86xxDataChangedDelegate(this.OnSx864xPorpertyChanged);
-                object[] args = new object[] { sender, e };
-                this.BeginInvoke(del, args);
+                this.BeginInvoke(new SX86xxDataChangedDelegate(this.OnSx864xPorpertyChanged), new object[] { sender, e });
             }
             else
             {
@@ -1339,7 +1329,7 @@ namespace SX863xSX864xEVK
                 this.Cursor = Cursors.WaitCursor;
                 // Clears the status line before the device calls. An exception replaces it with
                 // the error.
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 if (isSX863x)
                 {
                     // Repeats the read sequence of OnConnected.
@@ -1371,7 +1361,7 @@ namespace SX863xSX864xEVK
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 if (isSX863x)
                 {
                     sx863x.CompensateSensorsOffset();
@@ -1396,7 +1386,7 @@ namespace SX863xSX864xEVK
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 ZalriLix.Devices.Common.Enumerations.OperatingModeEnum operatingMode = ZalriLix.Devices.Common.Enumerations.OperatingModeEnum.Unknown;
                 // The menu items and toolbar buttons share this handler, and sender tells which
                 // one was clicked. Any other sender leaves the mode Unknown.
@@ -1450,7 +1440,7 @@ namespace SX863xSX864xEVK
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    OnError(0, "-");
+                    OnError((byte)ErrorStatus.OK, "-");
                     if (isSX863x)
                     {
                         sx863x.BurnNvm();
@@ -1515,7 +1505,7 @@ namespace SX863xSX864xEVK
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 if (isSX863x)
                 {
                     // The monitor flag is set on the status first, and SetMonitor then sends it to
@@ -1558,7 +1548,7 @@ namespace SX863xSX864xEVK
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 if (isSX863x)
                 {
                     sx863x.ReadSpm();
@@ -1583,7 +1573,7 @@ namespace SX863xSX864xEVK
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                OnError(0, "-");
+                OnError((byte)ErrorStatus.OK, "-");
                 if (isSX863x)
                 {
                     sx863x.WriteSpm();
