@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 
+using ZalriLix.Devices.Common.Enumerations;
 using ZalriLix.Devices.SX863x;
 using ZalriLix.Devices.SX864x;
 
@@ -213,49 +214,49 @@ namespace SX863xSX864xEVK
             // entries in order. Any other id, including 0, selects NONE.
             switch ( id )
             {
-                case 0:     //NONE
+                case (int)ProductIDEnum.NONE:
                     cBoxProductId.SelectedIndex = 0;
                     break;
-                case 8:     //SX8643
+                case (int)ProductIDEnum.SX8643:
                     cBoxProductId.SelectedIndex = 1;
                     break;
-                case 9:     //SX8633
+                case (int)ProductIDEnum.SX8633:
                     cBoxProductId.SelectedIndex = 2;
                     break;
-                case 16:    //SX8644
+                case (int)ProductIDEnum.SX8644:
                     cBoxProductId.SelectedIndex = 3;
                     break;
-                case 17:    //SX8634
+                case (int)ProductIDEnum.SX8634:
                     cBoxProductId.SelectedIndex = 4;
                     break;
-                case 24:    //SX8645
+                case (int)ProductIDEnum.SX8645:
                     cBoxProductId.SelectedIndex = 5;
                     break;
-                case 25:    //SX8635
+                case (int)ProductIDEnum.SX8635:
                     cBoxProductId.SelectedIndex = 6;
                     break;
-                case 32:    //SX8646
+                case (int)ProductIDEnum.SX8646:
                     cBoxProductId.SelectedIndex = 7;
                     break;
-                case 33:    //SX8636
+                case (int)ProductIDEnum.SX8636:
                     cBoxProductId.SelectedIndex = 8;
                     break;
-                case 40:    //SX8647
+                case (int)ProductIDEnum.SX8647:
                     cBoxProductId.SelectedIndex = 9;
                     break;
-                case 41:    //SX8637
+                case (int)ProductIDEnum.SX8637:
                     cBoxProductId.SelectedIndex = 10;
                     break;
-                case 48:    //SX8648
+                case (int)ProductIDEnum.SX8648:
                     cBoxProductId.SelectedIndex = 11;
                     break;
-                case 49:    //SX8638
+                case (int)ProductIDEnum.SX8638:
                     cBoxProductId.SelectedIndex = 12;
                     break;
-                case 56:    //SX8649
+                case (int)ProductIDEnum.SX8649:
                     cBoxProductId.SelectedIndex = 13;
                     break;
-                case 57:    //SX8639
+                case (int)ProductIDEnum.SX8639:
                     cBoxProductId.SelectedIndex = 14;
                     break;
                 default:
@@ -313,11 +314,11 @@ namespace SX863xSX864xEVK
                     {
                         // NumericUpDown throws when Value falls outside its range, 0 to 3825 as
                         // set in the designer, so the status value must lie within it.
-                        nudMonitorScanPeriod.Value = (decimal)sx863x.Status.MonitorScanPeriod;
+                        nudMonitorScanPeriod.Value = sx863x.Status.MonitorScanPeriod;
                     }
                     else
                     {
-                        nudMonitorScanPeriod.Value = (decimal)sx864x.Status.MonitorScanPeriod;
+                        nudMonitorScanPeriod.Value = sx864x.Status.MonitorScanPeriod;
                     }
                     nudMonitorScanPeriod.ValueChanged += new System.EventHandler(nudMonitorScanPeriod_ValueChanged);
                     break;
@@ -365,11 +366,11 @@ namespace SX863xSX864xEVK
             nudMonitorScanPeriod.ValueChanged -= new System.EventHandler(nudMonitorScanPeriod_ValueChanged);
             if ( isSX863x )
             {
-                nudMonitorScanPeriod.Value = (decimal)sx863x.Status.MonitorScanPeriod;
+                nudMonitorScanPeriod.Value = sx863x.Status.MonitorScanPeriod;
             }
             else
             {
-                nudMonitorScanPeriod.Value = (decimal)sx864x.Status.MonitorScanPeriod;
+                nudMonitorScanPeriod.Value = sx864x.Status.MonitorScanPeriod;
             }
             nudMonitorScanPeriod.ValueChanged += new System.EventHandler(nudMonitorScanPeriod_ValueChanged);
         }
@@ -776,12 +777,10 @@ namespace SX863xSX864xEVK
             {
                 if ( tBox == tBoxRegAddress )
                 {
-                    byte temp = 0;
-                    temp = currentAddrValue;
                     // Red marks a value that is typed but not yet confirmed by a successful read
                     // or write. The comparison is on text, so it only matches the "0x" plus two
                     // uppercase digits form.
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentAddrValue.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -796,9 +795,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxRegValue)
                 {
-                    byte temp = 0;
-                    temp = currentDataValue;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataValue.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -811,9 +808,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmAddr0)
                 {
-                    byte temp = 0;
-                    temp = currentSpmAddrValue;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmAddrValue.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -841,9 +836,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData0)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData0Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData0Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -856,9 +849,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData1)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData1Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData1Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -871,9 +862,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData2)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData2Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData2Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -886,9 +875,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData3)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData3Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData3Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -901,9 +888,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData4)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData4Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData4Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -916,9 +901,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData5)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData5Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData5Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -931,9 +914,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData6)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData6Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData6Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -946,9 +927,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxSpmData7)
                 {
-                    byte temp = 0;
-                    temp = currentSpmData7Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentSpmData7Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -964,9 +943,7 @@ namespace SX863xSX864xEVK
                 //2 bytes
                 else if (tBox == tBoxDataBusAddr0)
                 {
-                    ushort temp = 0;
-                    temp = currentDataBusAddrValue;
-                    if (tBox.Text != "0x" + temp.ToString("X04"))
+                    if (tBox.Text != "0x" + currentDataBusAddrValue.ToString("X04"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -990,9 +967,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData0)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData0Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData0Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1005,9 +980,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData1)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData1Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData1Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1020,9 +993,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData2)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData2Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData2Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1035,9 +1006,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData3)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData3Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData3Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1050,9 +1019,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData4)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData4Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData4Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1065,9 +1032,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData5)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData5Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData5Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1080,9 +1045,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData6)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData6Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData6Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1095,9 +1058,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxDataBusData7)
                 {
-                    byte temp = 0;
-                    temp = currentDataBusData7Value;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentDataBusData7Value.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1112,9 +1073,7 @@ namespace SX863xSX864xEVK
                 //NVM Primitive operation
                 else if (tBox == tBoxNvmAddress)
                 {
-                    byte temp = 0;
-                    temp = currentNvmAddrValue;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentNvmAddrValue.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1127,9 +1086,7 @@ namespace SX863xSX864xEVK
                 }
                 else if (tBox == tBoxNvmData)
                 {
-                    byte temp = 0;
-                    temp = currentNvmDataValue;
-                    if (tBox.Text != "0x" + temp.ToString("X02"))
+                    if (tBox.Text != "0x" + currentNvmDataValue.ToString("X02"))
                     {
                         tBox.ForeColor = Color.Red;
                     }
@@ -1795,18 +1752,18 @@ namespace SX863xSX864xEVK
 
             if (tBox == tBoxSpmAddr0)
             {
-                byte temp = Convert.ToByte(tBox.Text, 16);
+                byte address = Convert.ToByte(tBox.Text, 16);
                 // Writing the aligned value back fires TextChanged again, which re-parses it and
                 // refreshes the address labels, so the box and labels agree. For example, "0x1D"
                 // becomes "0x18".
-                temp = (byte)(temp - (temp % 8));
-                tBox.Text = "0x" + temp.ToString("X02");
+                address = (byte)(address - (address % 8));
+                tBox.Text = "0x" + address.ToString("X02");
             }
             else if (tBox == tBoxDataBusAddr0)
             {
-                ushort temp = Convert.ToUInt16(tBox.Text, 16);
-                temp = (ushort)(temp - (temp % 8));
-                tBox.Text = "0x" + temp.ToString("X04");
+                ushort address = Convert.ToUInt16(tBox.Text, 16);
+                address = (ushort)(address - (address % 8));
+                tBox.Text = "0x" + address.ToString("X04");
             }
             else
             {
