@@ -200,10 +200,10 @@ namespace SX863xSX864xEVK {
             this.sx864xSensorsDataDisplay.Name = "sx864xSensorsDataDisplay";
             this.sx864xSensorsDataDisplay.Size = new System.Drawing.Size(768, 326);
             this.sx864xSensorsDataDisplay.TabIndex = 0;
-            this.sx864xSensorsDataDisplay.Error += new ZalriLix.General.Events.ErrorEventHandler(this.sensorsDataDisplay_Error);
-            this.sx864xSensorsDataDisplay.GraphsEnabled += new ZalriLix.Devices.SX864x.Controls.SensorsDataDisplay.GraphsEnabledEventHandler(this.sensorsDataDisplay_GraphsEnabled);
-            this.sx864xSensorsDataDisplay.GraphsDataChanged += new System.EventHandler(this.sensorsDataDisplay_GraphsDataChanged);
-            this.sx864xSensorsDataDisplay.GraphsDisplayChanged += new System.EventHandler(this.sensorsDataDisplay_GraphsDisplayChanged);
+            this.sx864xSensorsDataDisplay.Error += new ZalriLix.General.Events.ErrorEventHandler(this.sx864xSensorsDataDisplay_Error);
+            this.sx864xSensorsDataDisplay.GraphsEnabled += new ZalriLix.Devices.SX864x.Controls.SensorsDataDisplay.GraphsEnabledEventHandler(this.sx864xSensorsDataDisplay_GraphsEnabled);
+            this.sx864xSensorsDataDisplay.GraphsDataChanged += new System.EventHandler(this.sx864xSensorsDataDisplay_GraphsDataChanged);
+            this.sx864xSensorsDataDisplay.GraphsDisplayChanged += new System.EventHandler(this.sx864xSensorsDataDisplay_GraphsDisplayChanged);
             // 
             // sx863xDataLogControl
             // 
@@ -218,10 +218,10 @@ namespace SX863xSX864xEVK {
             this.sx863xSensorsDataDisplay.Name = "sx863xSensorsDataDisplay";
             this.sx863xSensorsDataDisplay.Size = new System.Drawing.Size(768, 326);
             this.sx863xSensorsDataDisplay.TabIndex = 0;
-            this.sx863xSensorsDataDisplay.Error += new ZalriLix.General.Events.ErrorEventHandler(this.sensorsDataDisplay1_Error);
-            this.sx863xSensorsDataDisplay.GraphsEnabled += new ZalriLix.Devices.SX863x.Controls.SensorsDataDisplay.GraphsEnabledEventHandler(this.sensorsDataDisplay1_GraphsEnabled);
-            this.sx863xSensorsDataDisplay.GraphsDataChanged += new System.EventHandler(this.sensorsDataDisplay1_GraphsDataChanged);
-            this.sx863xSensorsDataDisplay.GraphsDisplayChanged += new System.EventHandler(this.sensorsDataDisplay1_GraphsDisplayChanged);
+            this.sx863xSensorsDataDisplay.Error += new ZalriLix.General.Events.ErrorEventHandler(this.sx863xSensorsDataDisplay_Error);
+            this.sx863xSensorsDataDisplay.GraphsEnabled += new ZalriLix.Devices.SX863x.Controls.SensorsDataDisplay.GraphsEnabledEventHandler(this.sx863xSensorsDataDisplay_GraphsEnabled);
+            this.sx863xSensorsDataDisplay.GraphsDataChanged += new System.EventHandler(this.sx863xSensorsDataDisplay_GraphsDataChanged);
+            this.sx863xSensorsDataDisplay.GraphsDisplayChanged += new System.EventHandler(this.sx863xSensorsDataDisplay_GraphsDisplayChanged);
             // 
             // sx864xDataLogControl
             // 

@@ -235,7 +235,7 @@ namespace SX863xSX864xEVK
             }
             catch (Exception ex)
             {
-                OnError((byte)1, ex.Message);
+                OnError(1, ex.Message);
             }
         }
 
@@ -265,7 +265,7 @@ namespace SX863xSX864xEVK
             }
             catch (Exception ex)
             {
-                OnError((byte)1, ex.Message);
+                OnError(1, ex.Message);
             }
         }
 
@@ -294,7 +294,7 @@ namespace SX863xSX864xEVK
             }
             catch (Exception ex)
             {
-                OnError((byte)1, ex.Message);
+                OnError(1, ex.Message);
             }
         }
 
@@ -416,7 +416,7 @@ namespace SX863xSX864xEVK
 
             // Curve index passed to BarCenterValue to find the bar's slot. It advances for every
             // curve, bar or not.
-            int count = 0;
+            int curveIndex = 0;
             ValueHandler valueHandler = new ValueHandler(pane, true);
 
             // Step through all the curves in the plot
@@ -437,7 +437,7 @@ namespace SX863xSX864xEVK
 
                         // Calc the center of the bar in the proper axes
                         float locX = (float)valueHandler.BarCenterValue(bar, bar.GetBarWidth(pane),
-                            i, val, count);
+                            i, val, curveIndex);
                         
                         // Get the bar value as a string
                         string valText = (isVertical ? points[i].Y : points[i].X).ToString(valueFormat);
@@ -475,7 +475,7 @@ namespace SX863xSX864xEVK
                         pane.GraphObjList.Add(text);
                     }
                 }
-                count++;
+                curveIndex++;
             }
         }
 
@@ -993,16 +993,16 @@ namespace SX863xSX864xEVK
             }
             catch (Exception ex)
             {
-                OnError((byte)1, ex.Message);
+                OnError(1, ex.Message);
             }
         }
 
-        private void sensorsDataDisplay1_Error(object sender, ZalriLix.General.Events.ErrorEventArgs e)
+        private void sx863xSensorsDataDisplay_Error(object sender, ZalriLix.General.Events.ErrorEventArgs e)
         {
             OnError(e.Status, e.Message);
         }
 
-        private void sensorsDataDisplay1_GraphsDataChanged(object sender, EventArgs e)
+        private void sx863xSensorsDataDisplay_GraphsDataChanged(object sender, EventArgs e)
         {
             // All three line graphs are cleared together, so they restart from the same point in
             // time.
@@ -1011,13 +1011,13 @@ namespace SX863xSX864xEVK
             ClearGraphData(sensorsDiffDataLineGraph);
         }
 
-        private void sensorsDataDisplay1_GraphsDisplayChanged(object sender, EventArgs e)
+        private void sx863xSensorsDataDisplay_GraphsDisplayChanged(object sender, EventArgs e)
         {
             // Each event flips the state, and both displays share this one flag.
             DataUpdateStoped = !DataUpdateStoped;
         }
 
-        private void sensorsDataDisplay1_GraphsEnabled(object sender, ZalriLix.Devices.SX863x.Controls.SensorsDataDisplay.GraphsEnabledEventArgs e)
+        private void sx863xSensorsDataDisplay_GraphsEnabled(object sender, ZalriLix.Devices.SX863x.Controls.SensorsDataDisplay.GraphsEnabledEventArgs e)
         {
             EnableDisableRawDataLineGraphCurve(e.Id, e.Enabled);
             EnableDisableAvgDataLineGraphCurve(e.Id, e.Enabled);
@@ -1027,25 +1027,25 @@ namespace SX863xSX864xEVK
                 EnableDisableDiffDataLineGraphCurve(e.Id, e.Enabled);
         }
 
-        private void sensorsDataDisplay_Error(object sender, ZalriLix.General.Events.ErrorEventArgs e)
+        private void sx864xSensorsDataDisplay_Error(object sender, ZalriLix.General.Events.ErrorEventArgs e)
         {
             OnError(e.Status, e.Message);
             
         }
 
-        private void sensorsDataDisplay_GraphsDataChanged(object sender, EventArgs e)
+        private void sx864xSensorsDataDisplay_GraphsDataChanged(object sender, EventArgs e)
         {
             ClearGraphData(sensorsRawDataLineGraph);
             ClearGraphData(sensorsAvgDataLineGraph);
             ClearGraphData(sensorsDiffDataLineGraph);
         }
 
-        private void sensorsDataDisplay_GraphsDisplayChanged(object sender, EventArgs e)
+        private void sx864xSensorsDataDisplay_GraphsDisplayChanged(object sender, EventArgs e)
         {
             DataUpdateStoped = !DataUpdateStoped;
         }
 
-        private void sensorsDataDisplay_GraphsEnabled(object sender, ZalriLix.Devices.SX864x.Controls.SensorsDataDisplay.GraphsEnabledEventArgs e)
+        private void sx864xSensorsDataDisplay_GraphsEnabled(object sender, ZalriLix.Devices.SX864x.Controls.SensorsDataDisplay.GraphsEnabledEventArgs e)
         {
             EnableDisableRawDataLineGraphCurve(e.Id, e.Enabled);
             EnableDisableAvgDataLineGraphCurve(e.Id, e.Enabled);
